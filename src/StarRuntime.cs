@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Links a star object in the scene to its system artifact.
+/// </summary>
+public class StarRuntime : MonoBehaviour {
+    public SystemArtifact system;
+}
