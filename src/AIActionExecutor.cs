@@ -170,7 +170,7 @@ public static class AIActionExecutor
         if (target == null || target.IsDead) return;
 
         // attack_range is in world units and is compared squared, so no sqrt is needed.
-        float range = agent.stats.GetInt("attack_range");
+        float range = agent.stats.GetFloat("attack_range");
         float sqrRange = range * range;
 
         float dx = agent.position.x - target.position.x;

@@ -380,7 +380,7 @@ public class Agent
         }
 
         blackboard.Set("isPregnant", false);
-        blackboard.Set("pregnancyMonths", 0);
+        blackboard.Set("pregnancyMonths", 0f);
     }
     private void Hatch()
     {

@@ -77,7 +77,7 @@ public class AgentManager : InfiniteManager
         foreach (var kvp in _views)
         {
             if (kvp.Value != null)
-                Destroy(kvp.Value.gameObject);
+                UnityEngine.Object.Destroy(kvp.Value.gameObject);
         }
         _views.Clear();
     }
@@ -125,7 +125,7 @@ public class AgentManager : InfiniteManager
         foreach (var kvp in _views)
         {
             if (kvp.Value != null)
-                Destroy(kvp.Value.gameObject);
+                UnityEngine.Object.Destroy(kvp.Value.gameObject);
         }
         _views.Clear();
         _agents.Clear();
@@ -336,7 +336,7 @@ public class AgentManager : InfiniteManager
     {
         _views.Remove(agent);
         if (view != null)
-            Destroy(view.gameObject);
+            UnityEngine.Object.Destroy(view.gameObject);
     }
 
     // -------------------------------------------------------------------------

@@ -191,6 +191,8 @@ public class AgentQuickMenu : MonoBehaviour
         // The window must receive its agent before HideMenu, because HideMenu clears the
         // selection.
         agentWindow.SetAgent(currentAgent);
+        // The species panel shows the same agent's species.
+        FindObjectOfType<SpeciesWindow>(true)?.SetSpecies(currentAgent.species);
         Windows.Instance.Show("agent");
         HideMenu();
     }

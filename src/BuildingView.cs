@@ -144,7 +144,7 @@ public class BuildingView : RenderableObject
 
 
         // TrimEnd removes the final newline.
-        Tooltips.Instance.ShowTooltip(tooltipData.title, content.TrimEnd(), this.gameObject);
+        Tooltips.Instance.ShowTooltip(tooltipData.title, content.TrimEnd(), false, this.gameObject);
     }
 
     private void HideTooltip()

@@ -266,7 +266,7 @@ public class CombatBehavior : AIBehavior
 
         // The stat is overwritten, so the agent keeps the higher damage.
         agent.stats.Set("attack_damage", bestDamage);
-        int range = bestWeapon.stats.GetInt("attack_range");
+        float range = bestWeapon.stats.GetFloat("attack_range");
         // A weapon with a range of zero leaves the current range unchanged.
         if (range > 0)
             agent.stats.Set("attack_range", range);

@@ -82,7 +82,7 @@ public sealed class ConstructionWorkerBehavior : AIBehavior
             agent.inventory.Add(gold, 1500);
         }
         // For houses the new building becomes the requester's "home".
-        if (order.requester != null && order.building.category == BuildingCategory.House)
+        if (order.requester != null && order.building.category == BuildingCategory.Home)
         {
             order.requester.blackboard.Set("home", instance);
         }

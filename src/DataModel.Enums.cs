@@ -1,7 +1,10 @@
 using System;
 using ProceduralLore;
+using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;
+
+namespace ProceduralLore { }
 
 /// <summary>
 /// DataModel 内の共通Enum・構造体定義
@@ -25,6 +28,14 @@ public enum AIIntentType {
     Eat,        // 食べる
     Relax,      // アイドル時間の行動パターン
     Play,
+}
+
+public struct AIIntent {
+    public AIIntentType type;
+    public Vector3 target;
+    public Agent targetAgent;
+    public float priority;
+    public AIBehavior sourceBehavior;
 }
 
 public enum Gender {
@@ -51,12 +62,21 @@ public enum SpeciesTraitCategory {
     DNA
 }
 
+public enum AgentTraitCategory {
+    Body,
+    Brain,
+    Attitude,
+    Chaos
+}
+
 // ==============================================================================
 // Era（時代背景）
 // ==============================================================================
 public enum Era {
     Stone,      // 石器時代
-    Medieval    // 中世（剣・魔法）
+    PreAgricultural = Stone,
+    Medieval,   // 中世（剣・魔法）
+    Modern
 }
 
 public enum BuildingCategory {
@@ -84,6 +104,14 @@ public struct ProductionOrder {
     public ItemArtifact item;       // 作る物
     public BuildingInstance building; // 作る場所（とレシピ）
 }
+
+public struct ConstructionOrder {
+    public BuildingArtifact building;
+    public Vector3 position;
+    public Agent requester;
+}
+
+public enum WarSide { Attacker, Defender }
 
 [Serializable]
 public struct RelationshipSaveData {

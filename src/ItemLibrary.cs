@@ -48,7 +48,7 @@ public class ItemLibrary : ArtifactLibrary
                 {
                     new ItemCost { id = "wood", amount = 5 }
                 },
-                requiredBuilding = "stonefagenty"
+                requiredBuilding = "stonefactory"
             })
             .Build());
     }

@@ -207,7 +207,7 @@ public class NationManager : InfiniteManager
         }
 
         foreach (Province province in nation.provinces) {
-            foreach (Vector3Int tile in province.claimedTiles) {
+            foreach (Vector3Int tile in province.claimedTiles.ToList()) {
                 NationGrid.Instance.UnclaimTile(tile);
             }
         }

@@ -139,8 +139,7 @@ public class ReproduceBehavior : AIBehavior
         if (femaleMateCount >= 5 || maleMateCount >= 5) return;
 
         female.blackboard.Set(BbIsPregnant, true);
-        // Pregnancy starts at 2 months.
-        female.blackboard.Set(BbPregnancyMonths, 2);
+        female.blackboard.Set(BbPregnancyMonths, 0f);
         female.blackboard.Set(BbMate, male);
         male.blackboard.Set(BbMate, female);
 

@@ -28,6 +28,7 @@ public class SaveContext
         if (id == 0 || obj == null) return;
         IdToObject[id] = obj;
         ObjectToId[obj] = id;
+        if (id >= nextId) nextId = id + 1;
     }
 
     public T GetObject<T>(int id) where T : class

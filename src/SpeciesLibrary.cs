@@ -57,18 +57,16 @@ public class SpeciesLibrary : ArtifactLibrary
             .SetEras(true)
             .Build());
 
-        // "adult_age_immediate" is not one of the trait ids registered in SpeciesTraitLibrary,
-        // which registers "adult_immediate". Keep the two names in mind when renaming either one.
         ArtifactManager.Instance.Register<SpeciesArtifact>(new SpeciesBuilder("rabbit_species")
             .SetName("Rabbit")
-            .AddTrait("adult_age_immediate")
+            .AddTrait("adult_immediate")
             .AddTrait("sex")
             .AddOpp("peanut_species")
             .Build());
 
         ArtifactManager.Instance.Register<SpeciesArtifact>(new SpeciesBuilder("duck_species")
             .SetName("Duck")
-            .AddTrait("adult_age_immediate")
+            .AddTrait("adult_immediate")
             .AddTrait("sex")
             .AddOpp("peanut_species")
             .Build());

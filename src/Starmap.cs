@@ -107,6 +107,9 @@ public class Starmap : MonoBehaviour
 
     void Start()
     {
+        // The last verse is loaded; with none yet, one is made with a 4-number seed.
+        if (Verses.LoadCurrentVerse() == null)
+            Verses.CreateVerse(currentVerseName, Enumerable.Range(0, 4).Select(_ => UnityEngine.Random.Range(0, 10000)).ToArray(), "normal");
         currentVerseName = Verses.CurrentVerse.verseName;
         _camera = Camera.main;
         _camera.orthographic = true;

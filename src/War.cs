@@ -19,7 +19,7 @@ public class War
         this.id = id;
         this.primaryAttacker = attacker;
         this.primaryDefender = defender;
-        this.warName = $"{attacker.name} war against {defender.name}";
+        this.warName = $"{attacker?.name} war against {defender?.name}";
 
         // The primary nations are also members of the side sets, so IsParticipant sees them.
         attackers.Add(attacker);

@@ -1,0 +1,5 @@
+// The World scene (see Scenes.cs).
+public static partial class Scenes
+{
+    static void World() { }
+}
