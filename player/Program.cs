@@ -38,7 +38,7 @@ public static class Player
         Directory.CreateDirectory(Application.dataPath);
         PlayerPrefs.Reload();
         Engine.SceneBuilder = Scenes.Build;
-        Engine.LoadScene(scene);
+        if (scene != null) Engine.LoadScene(scene);
     }
 
     public static void Frames(int n)

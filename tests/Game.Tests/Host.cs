@@ -13,6 +13,7 @@ public sealed class Host : IDisposable
         prepare?.Invoke(Folder);
         Engine.Reset();
         Player.Start(Folder, scene);
+        UnityEngine.Random.InitState(1);
     }
 
     public Host Run(params string[] lines) { foreach (var l in lines) Player.Run(l); return this; }
