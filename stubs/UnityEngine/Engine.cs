@@ -15,7 +15,7 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
         static int building;
         static string pendingScene;
-        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string), Func<object, object>> messages = new Dictionary<(Type, string), Func<object, object>>();
 
         /// <summary>Builds the named scene's objects; set by the host.</summary>
         public static Action<string> SceneBuilder;
@@ -41,19 +41,28 @@ namespace UnityEngine
         internal static void Message(object target, string name)
         {
             var type = target.GetType();
-            if (!messages.TryGetValue((type, name), out var method))
+            if (!messages.TryGetValue((type, name), out var call))
             {
+                MethodInfo method = null;
                 for (var t = type; t != null && method == null; t = t.BaseType)
                     method = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                messages[(type, name)] = method;
+                if (method != null)
+                {
+                    var p = System.Linq.Expressions.Expression.Parameter(typeof(object));
+                    var body = System.Linq.Expressions.Expression.Call(System.Linq.Expressions.Expression.Convert(p, type), method);
+                    call = method.ReturnType == typeof(void)
+                        ? System.Linq.Expressions.Expression.Lambda<Func<object, object>>(System.Linq.Expressions.Expression.Block(body, System.Linq.Expressions.Expression.Constant(null)), p).Compile()
+                        : System.Linq.Expressions.Expression.Lambda<Func<object, object>>(System.Linq.Expressions.Expression.Convert(body, typeof(object)), p).Compile();
+                }
+                messages[(type, name)] = call;
             }
-            if (method == null) return;
+            if (call == null) return;
             try
             {
-                var result = method.Invoke(target, null);
+                var result = call(target);
                 if (result is IEnumerator routine && target is MonoBehaviour mb) mb.StartCoroutine(routine);
             }
-            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            catch (Exception e) { Debug.LogException(e); }
         }
 
         internal static void Added(Component c)
