@@ -169,16 +169,24 @@ namespace UnityEngine
             CurrentGuiOwner = null;
             Input.EndFrame();
             GUI.EndFrame();
-            foreach (var item in destroyQueue.Where(d => d.at <= Time.time).ToList())
-            {
-                destroyQueue.Remove(item);
-                DestroyNow(item.obj);
-            }
+            DestroyDue();
             if (pendingScene != null)
             {
                 var name = pendingScene;
                 pendingScene = null;
                 LoadScene(name);
+                // What the new scene's Awakes destroy (a kept singleton's copy) is gone before the
+                // next frame's Start, as in Unity.
+                DestroyDue();
+            }
+        }
+
+        static void DestroyDue()
+        {
+            foreach (var item in destroyQueue.Where(d => d.at <= Time.time).ToList())
+            {
+                destroyQueue.Remove(item);
+                DestroyNow(item.obj);
             }
         }
 
