@@ -62,6 +62,8 @@ public static class Player
                 break;
             case "mouse": Input.mousePosition = new Vector3(nums[0], nums[1], 0); Hover(); return;
             case "click": Input.Press(KeyCode.Mouse0 + (nums.Length > 0 ? (int)nums[0] : 0)); break;
+            case "hold": Input.Hold(KeyCode.Mouse0 + (nums.Length > 0 ? (int)nums[0] : 0)); break;
+            case "release": Input.Release(KeyCode.Mouse0 + (nums.Length > 0 ? (int)nums[0] : 0)); break;
             case "clickworld":
                 var cam = Camera.main;
                 Input.mousePosition = cam.WorldToScreenPoint(new Vector3(nums[0], nums[1], 0));
