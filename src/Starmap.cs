@@ -1342,7 +1342,7 @@ public class Starmap : MonoBehaviour
         foreach (var p in list)
         {
             roll -= p.rarity;
-            if (roll <= 0) return p;
+            if (roll < 0) return p;
         }
 
         return list[0];
