@@ -12,6 +12,7 @@ public sealed class Host : IDisposable
         Directory.CreateDirectory(Folder);
         prepare?.Invoke(Folder);
         Engine.Reset();
+        typeof(Verses).GetProperty("CurrentVerse").SetValue(null, null); // a new process has none
         Player.Start(Folder, scene);
         UnityEngine.Random.InitState(1);
     }
