@@ -154,6 +154,7 @@ namespace UnityEngine
         static bool Pressed(Rect rect, string text)
         {
             lastRect = rect;
+            if (!string.IsNullOrEmpty(text)) Engine.GuiLabels.Add((Engine.CurrentGuiOwner?.name ?? "", text)); // a button's or toggle's text is drawn too
             if (pendingPress == null || !enabled) return false;
             bool hit = text != null && text.Trim() == pendingPress.Trim()
                 || string.IsNullOrEmpty(text) && rect.width > 0 && labelsLastFrame.Any(l => l.text.Trim() == pendingPress.Trim() && rect.Contains(l.rect.center));
@@ -204,7 +205,7 @@ namespace UnityEngine
         public static void DragWindow(Rect position) { }
         public static void BeginGroup(Rect position) { }
         public static void EndGroup() { }
-        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { func(id); return clientRect; }
+        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { Record(clientRect, text); func(id); return clientRect; }
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style) { func(id); return clientRect; }
         public static Rect Window(int id, Rect clientRect, WindowFunction func, GUIContent content) { func(id); return clientRect; }
         public static Rect Window(int id, Rect clientRect, WindowFunction func, GUIContent content, GUIStyle style) { func(id); return clientRect; }
