@@ -168,6 +168,8 @@ public class Nature : MonoBehaviour
     /// </summary>
     void GrowTrees()
     {
+        // Nature outlives a reload; the clusters belong to the map that was replaced.
+        if (map == null) return;
         // Backwards so RemoveAt does not skip the next cluster.
         for (int i = activeClusters.Count - 1; i >= 0; i--)
         {

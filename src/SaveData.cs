@@ -69,6 +69,7 @@ public class NationManagerSaveData
 public class NationSaveData
 {
     public int refId;
+    public int id;
     public string name;
     public Color color;
     public int leaderAgentRefId;
@@ -79,6 +80,7 @@ public class NationSaveData
 public class ProvinceSaveData
 {
     public int refId;
+    public int id;
     public string name;
     public int nationRefId;
     public List<Vector3Int> claimedTiles;
