@@ -122,7 +122,7 @@ public class Agent
     public Agent(AgentArtifact Artifact, Vector3 spawnPosition, Gender gender, bool isBaby = false, bool isEgg = false)
     {
         this.Artifact = Artifact;
-        this.stats = Artifact.stats;
+        this.stats.Add(Artifact.stats); // its own copy: illnesses, traits and weapons change only this agent
         this.agentName = NameGenerator.Generate(ArtifactManager.Instance.Get<NameArtifact>(Artifact.nametemplateid));
         this.position = spawnPosition;
         this.IsEgg = isEgg;
@@ -352,15 +352,14 @@ public class Agent
     private void GrowUp()
     {
         IsBaby = false;
+        RebuildAI();
 
         if (province != null)
         {
-            // Profession behaviors are added to the current controller, and the RebuildAI call
-            // that follows rebuilds it from the defaults only.
+            // Profession behaviors are added to the controller just rebuilt from the defaults.
             AssignProfession();
         }
 
-        RebuildAI();
         OnGrownUp?.Invoke();
     }
     /// <summary>
@@ -434,6 +433,7 @@ public class Agent
         if (sleeping) { return; }
 
         needs.fatigue += dt * 0.1f;                 // tiredness over time
+        needs.hunger += dt * 0.1f;                  // hunger over time
         // Boredom and lust grow at THINK_INTERVAL per scaled second, which ties their rate to the
         // decision interval.
         needs.boredom += dt * THINK_INTERVAL;

@@ -19,7 +19,7 @@ public class IntroStarmapTests
         Assert.Contains("[NarratorText] .\n", host.Screen.Replace("\r", ""));
         PlayerPrefs.Reload();
         Assert.Equal(51, PlayerPrefs.GetInt(WakeupKey)); // saved to the file at once
-        host.Run("frames 10", "key Space", "frames 80", "mouse 960 540");
+        host.Run("frames 10", "key Space", "frames 80", "mouse 960 540", "frames 10");
         Assert.Contains("[NarratorText] There is nothing left.", host.Screen);
         Assert.Contains("[Text] Leave", host.Screen);
         Assert.Contains("[TooltipTitle] Wait", host.Screen); // the last button, Stay, is on top
