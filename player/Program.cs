@@ -73,7 +73,11 @@ public static class Player
             case "scroll": Input.mouseScrollDelta = new Vector2(0, nums[0]); break;
             case "button": Button(arg); break;
             case "gui": GUI.Press(arg); break;
-            case "type": GUI.Type(arg); break;
+            case "type":
+                var field = EventSystem.current?.currentSelectedGameObject?.GetComponent<TMP_InputField>();
+                if (field != null && field.isActiveAndEnabled) field.EndEdit(arg);
+                else GUI.Type(arg);
+                break;
             case "scene": UnityEngine.SceneManagement.SceneManager.LoadScene(arg); break;
             case "screen": Console.Write(Screen()); return;
             case "quit": Application.Quit(); return;
@@ -82,13 +86,15 @@ public static class Player
         Frames(1);
     }
 
-    /// <summary>Invokes the active UI button on the object of that name (a CoolButton listens on it).</summary>
+    /// <summary>Invokes the active UI button on the object of that name (a CoolButton listens on it), or
+    /// selects the input field of that name, as a click on it does.</summary>
     static void Button(string name)
     {
         var target = Engine.Objects().Where(g => g.name == name && g.activeInHierarchy)
-            .Select(g => g.GetComponent<UnityEngine.UI.Button>()).FirstOrDefault(b => b != null && b.isActiveAndEnabled);
+            .Select(g => g.GetComponent<Selectable>()).FirstOrDefault(b => b != null && b.isActiveAndEnabled && (b is UnityEngine.UI.Button || b is TMP_InputField));
         if (target == null) Console.WriteLine("no active button " + name);
-        else target.Press();
+        else if (target is UnityEngine.UI.Button button) button.Press();
+        else EventSystem.current?.SetSelectedGameObject(target.gameObject);
     }
 
     /// <summary>Moves the event system's pointer onto the UI object with a pointer handler under the mouse.</summary>
@@ -106,7 +112,8 @@ public static class Player
     public static string Screen()
     {
         var sb = new System.Text.StringBuilder();
-        foreach (var g in Engine.Objects().Where(g => g.activeInHierarchy))
+        // A text under a faded-out canvas group (a hidden tooltip) is not drawn.
+        foreach (var g in Engine.Objects().Where(g => g.activeInHierarchy && (g.GetComponentInParent<CanvasGroup>()?.alpha ?? 1) >= 0.01f))
         {
             foreach (var t in g.GetComponents<TMP_Text>()) if (t.enabled && t.text.Length > 0) sb.AppendLine($"[{g.name}] {t.text}");
             foreach (var t in g.GetComponents<Text>()) if (t.enabled && t.text.Length > 0) sb.AppendLine($"[{g.name}] {t.text}");

@@ -32,7 +32,8 @@ public static partial class Scenes
         var buildings = Obj("Buildings");
 
         var cam = MainCamera();
-        cam.transform.position = new Vector3(100, 100, -10); // over the middle of the planet
+        // Over the middle of the planet, behind the agents drawn at z -398.93 (AgentView).
+        cam.transform.position = new Vector3(100, 100, -410);
         cam.gameObject.AddComponent<Playa>().tilemap = map.tilemap;
         cam.gameObject.AddComponent<LightOverlay>().cam = cam;
         Add<LightEngine>("LightEngine");
@@ -42,8 +43,10 @@ public static partial class Scenes
         modes.bitchballs = map.farPlanetSprite.gameObject;
         modes.buildingsRoot = buildings;
         modes.CoolAssBackground = Obj("Background");
-        // Switching by zoom is on: started in far mode, the view goes to the near map at once.
+        // Switching by zoom is on: started in far mode, the view goes to the near map at once. Zoomed
+        // out past 30 (Playa stops at 40) the far view shows the nations' territory (NationGrid).
         modes.testy = true;
+        modes.farModeZoom = 30;
         Add<Nature>("Nature");
         Add<CommanderVisualizer>("CommanderVisualizer");
         Add<DebugMenu>("DebugMenu");
@@ -52,7 +55,10 @@ public static partial class Scenes
 
         var nationGrid = Add<NationGrid>("NationGrid");
         nationGrid.nationTilemap = nationTiles;
-        nationGrid.nomanslandTile = ScriptableObject.CreateInstance<Tile>();
+        // The territory tile asset has its colour unlocked, so claimed cells take the nation's tint.
+        var territory = ScriptableObject.CreateInstance<Tile>();
+        territory.flags = TileFlags.None;
+        nationGrid.nomanslandTile = territory;
 
         var canvas = Canvas().transform;
 
@@ -156,8 +162,12 @@ public static partial class Scenes
             Button("Brush" + size, brushes, size.ToString()).onClick.AddPersistentListener(() => GodpowersManager.Instance.SetBrushSize(size));
 
         var agent = OpenWindow("agent").gameObject.AddComponent<AgentWindow>();
-        foreach (var f in new[] { "agentArtifactName", "agentAge", "activity", "fame", "hp", "lvl", "kids", "kills", "agentName" })
+        foreach (var f in new[] { "agentArtifactName", "agentAge", "activity", "fame", "hp", "lvl", "kids", "kills" })
             typeof(AgentWindow).GetField(f).SetValue(agent, Text(f, agent.transform));
+        // The name is the text of an input field; ending an edit renames the agent.
+        var nameField = Ui("NameField", agent.transform).gameObject.AddComponent<TMP_InputField>();
+        agent.agentName = nameField.textComponent = Text("agentName", nameField.transform);
+        nameField.onEndEdit.AddListener(agent.OnNameEdited);
         agent.agentImage = Ui("AgentImage", agent.transform).gameObject.AddComponent<Image>();
         agent.inventoryPanel = Ui("Inventory", agent.transform);
         agent.bodyPanel = Ui("Body", agent.transform);

@@ -102,6 +102,8 @@ namespace UnityEngine.EventSystems
         protected virtual void OnEnable() { current = this; }
         public bool IsPointerOverGameObject() => pointerOver != null && pointerOver.activeInHierarchy;
         public bool IsPointerOverGameObject(int pointerId) => IsPointerOverGameObject();
+        public GameObject currentSelectedGameObject { get; private set; }
+        public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
 
         /// <summary>The host: moves the pointer onto a UI object (or off, with null), sending exit and enter.</summary>
         public void PointAt(GameObject target)
@@ -146,4 +148,33 @@ namespace TMPro
     }
     public class TextMeshProUGUI : TMP_Text { }
     public class TextMeshPro : TMP_Text { }
+
+    /// <summary>Holds its text and shows it in textComponent; the host types into it (EndEdit).</summary>
+    public class TMP_InputField : Selectable
+    {
+        [Serializable] public class OnChangeEvent : UnityEvent<string> { }
+        [Serializable] public class SubmitEvent : UnityEvent<string> { }
+        public TMP_Text textComponent;
+        public OnChangeEvent onValueChanged = new OnChangeEvent();
+        public SubmitEvent onEndEdit = new SubmitEvent(), onSubmit = new SubmitEvent();
+        string content = "";
+        public string text
+        {
+            get => content;
+            set
+            {
+                if (content == (value ?? "")) return;
+                content = value ?? "";
+                if (textComponent != null) textComponent.text = content;
+                onValueChanged.Invoke(content);
+            }
+        }
+        /// <summary>The host: the text typed in and Enter pressed, as a user edits the field.</summary>
+        public void EndEdit(string typed)
+        {
+            text = typed;
+            onSubmit.Invoke(content);
+            onEndEdit.Invoke(content);
+        }
+    }
 }
