@@ -249,10 +249,10 @@ public class NationManager : InfiniteManager
         Province newProvince = new Province(nextProvinceId++, newProvinceName, parentNation, founder);
         parentNation.provinces.Add(newProvince);
         
-        // The founder moves between provinces in this order so it is never listed in both at once.
+        // The founder moves between provinces in this order so it is never listed in both at once;
+        // the new province's constructor has already listed it.
         parentProvince.removeAgent(founder);
         founder.province = newProvince;
-        newProvince.addAgent(founder);
 
         newProvince.claimedTiles.Add(startingTile);
         NationGrid.Instance.ClaimTile(startingTile, newProvince);
@@ -333,6 +333,7 @@ public class NationManager : InfiniteManager
             
             NationSaveData ns = new NationSaveData();
             ns.refId = context.GetOrAssignId(nation);
+            ns.id = nation.id;
             ns.name = nation.name;
             ns.color = nation.color;
             ns.leaderAgentRefId = context.GetOrAssignId(nation.leader);
@@ -346,6 +347,7 @@ public class NationManager : InfiniteManager
                 // The same province object gets the same id as the one already added to
                 // ns.provinceRefIds.
                 ps.refId = context.GetOrAssignId(prov);
+                ps.id = prov.id;
                 ps.name = prov.name;
                 ps.nationRefId = context.GetOrAssignId(nation);
                 ps.claimedTiles = new List<Vector3Int>(prov.claimedTiles);
@@ -431,14 +433,14 @@ public class NationManager : InfiniteManager
         {
             // Objects are created empty here and linked in LoadResolve, once every manager has
             // registered its objects by ref id.
-            Nation n = new Nation(nData.refId, nData.name, null, nData.color);
+            Nation n = new Nation(nData.id, nData.name, null, nData.color);
             nations.Add(n);
             context.RegisterLoadedObject(nData.refId, n);
         }
 
         foreach (var pData in _loadedDataCache.provinces)
         {
-            Province p = new Province(pData.refId, pData.name, null, null);
+            Province p = new Province(pData.id, pData.name, null, null);
             context.RegisterLoadedObject(pData.refId, p);
         }
 
