@@ -43,9 +43,6 @@ public class NationTests
     public void HumansChopFoundANationThatExpandsBuildsCraftsTaxesAndSplits()
     {
         using var host = new Host("World");
-        var output = new StringWriter();
-        var stdout = Console.Out;
-        Console.SetOut(output);
         host.Run("frames 2");
         PlantTrees(122, 100);
         var standing = InfiniteBox.Instance.Trees._trees.Values.ToList();
@@ -112,17 +109,13 @@ public class NationTests
         var pioneer = Assert.Single(nation.provinces[1].population);
         Assert.DoesNotContain(pioneer, capital.population);
         host.Run("button time0.5");
-        Console.SetOut(stdout);
-        Assert.DoesNotContain("Exception:", output.ToString());
+        Assert.DoesNotContain("Exception:", host.Output);
     }
 
     [Fact]
     public void TwoNationsDriftThenTheConsoleDeclaresWarCommandersMarchAndTheLoserCollapses()
     {
         using var host = new Host("World");
-        var output = new StringWriter();
-        var stdout = Console.Out;
-        Console.SetOut(output);
         host.Run("frames 2", "button nationsButton");
         Assert.True(buttonz.IsActive("wars") && buttonz.IsActive("rebellions"));
         // Two lands 174 cells apart on a dry line, beyond the 150 within which humans join a nation.
@@ -174,8 +167,7 @@ public class NationTests
         Assert.Contains($"{b.name}</color> has collapsed.", host.Screen);
         Assert.Empty(Nations.activeWars);
         host.Run("button time0.5");
-        Console.SetOut(stdout);
-        Assert.DoesNotContain("Exception:", output.ToString());
+        Assert.DoesNotContain("Exception:", host.Output);
     }
 
     [Fact]

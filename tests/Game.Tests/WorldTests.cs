@@ -38,9 +38,6 @@ public class WorldTests
     public void TabBarButtonsSwitchTabsSpeedTogglesUrlSaveLoadPowerAndQuit()
     {
         using var host = new Host("World");
-        var output = new StringWriter();
-        var stdout = Console.Out;
-        Console.SetOut(output);
         host.Run("frames 2");
         var panel = GameObject.Find("TabContent").transform;
 
@@ -67,9 +64,8 @@ public class WorldTests
 
         host.Run("button mainButton", "button Load the fucking game on this cool moduylar ass system", "frames 5");
         host.Run("button time0.5", "button quit");
-        Console.SetOut(stdout);
-        Assert.Contains("OpenURL: https://discord.example/invite", output.ToString());
-        Assert.Contains("Game Loaded Modularly!", output.ToString());
+        Assert.Contains("OpenURL: https://discord.example/invite", host.Output);
+        Assert.Contains("Game Loaded Modularly!", host.Output);
         Assert.True(Engine.QuitRequested);
     }
 
