@@ -12,22 +12,10 @@ public static partial class Scenes
         intro.nextSceneName = "Starmap";
         intro.textDisplay = Text("NarratorText", canvas.transform);
         intro.choiceContainer = Ui("Choices", canvas.transform);
-        var choice = Engine.Prefab("ChoiceButton");
-        choice.AddComponent<RectTransform>();
-        choice.AddComponent<Image>();
-        choice.AddComponent<Button>();
-        Text("Text", choice.transform);
-        intro.choiceButtonPrefab = choice;
+        intro.choiceButtonPrefab = ButtonPrefab("ChoiceButton");
 
         // The tooltip the choice buttons' TooltipTargets show.
-        var tips = Add<Tooltips>("Tooltips", canvas.transform);
-        tips.tooltipCanvas = canvas;
-        tips.canvasGroup = tips.gameObject.AddComponent<CanvasGroup>();
-        tips.tooltipPanel = Ui("TooltipPanel", tips.transform);
-        tips.titleText = Text("TooltipTitle", tips.tooltipPanel);
-        tips.descriptionPanel = Ui("DescriptionPanel", tips.tooltipPanel).gameObject;
-        tips.descriptionText = Text("TooltipDescription", tips.descriptionPanel.transform);
-        tips.specialTooltipPanel = Ui("SpecialTooltipPanel", tips.transform);
+        TooltipBox(canvas.transform);
     }
 
     /// <summary>The starmap: the star and planet panels, and Visit on the planet panel.</summary>

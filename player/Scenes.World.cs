@@ -70,18 +70,15 @@ public static partial class Scenes
         tabs.tabContentRoot = tabs.tabContentPanel = Ui("TabContent", canvas);
         tabs.tabContentPanel.sizeDelta = new Vector2(500, 400);
         tabs.tabContentPanel.localPosition = new Vector3(1210, 240);
-        tabs.tabContainerPrefab = Engine.Prefab("TabContainer");
-        tabs.tabContainerPrefab.AddComponent<RectTransform>();
+        tabs.tabContainerPrefab = UiPrefab("TabContainer");
         Ui("Panel", Ui("Panel", tabs.tabContainerPrefab.transform));
-        var tabButton = Engine.Prefab("TabButton");
-        tabButton.AddComponent<RectTransform>();
+        var tabButton = UiPrefab("TabButton");
         tabButton.AddComponent<Image>();
         tabButton.AddComponent<Button>();
         tabButton.AddComponent<TooltipTarget>();
         Ui("Image", tabButton.transform).gameObject.AddComponent<Image>();
         tabs.tabButtonPrefab = tabButton;
-        var coolButton = Engine.Prefab("CoolButton");
-        coolButton.AddComponent<RectTransform>();
+        var coolButton = UiPrefab("CoolButton");
         coolButton.AddComponent<Image>();
         tabs.buttonPrefab = coolButton.AddComponent<Button>();
         coolButton.AddComponent<TooltipTarget>();
@@ -101,15 +98,13 @@ public static partial class Scenes
 
         var events = Add<EventUI>("EventUI", canvas);
         Set(events, "contentParent", Ui("Events", events.transform));
-        var eventEntry = Engine.Prefab("Event");
-        eventEntry.AddComponent<RectTransform>();
+        var eventEntry = UiPrefab("Event");
         Text("Text", eventEntry.transform);
         Set(events, "eventPrefab", eventEntry);
 
         var nationUi = Add<NationUI>("NationUI", canvas);
         nationUi.canvas = canvas.GetComponent<Canvas>();
-        var plate = Engine.Prefab("Nameplate");
-        plate.AddComponent<RectTransform>();
+        var plate = UiPrefab("Nameplate");
         Text("Name", plate.transform);
         nationUi.nameplatePrefab = plate.AddComponent<NationNameplate>();
 
@@ -126,21 +121,7 @@ public static partial class Scenes
         Button("OpenAgent", qpanel, "Open").onClick.AddPersistentListener(quick.OpenFullAgentWindow);
         Button("CenterAgent", qpanel, "Center").onClick.AddPersistentListener(quick.centa);
 
-        var tooltips = Ui("Tooltips", null).gameObject.AddComponent<Tooltips>();
-        tooltips.tooltipCanvas = tooltips.gameObject.AddComponent<Canvas>();
-        tooltips.canvasGroup = tooltips.gameObject.AddComponent<CanvasGroup>();
-        tooltips.tooltipPanel = Ui("TooltipPanel", tooltips.transform);
-        tooltips.titleText = Text("TooltipTitle", tooltips.tooltipPanel);
-        tooltips.descriptionPanel = Ui("TooltipDescription", tooltips.tooltipPanel).gameObject;
-        tooltips.descriptionText = Text("Text", tooltips.descriptionPanel.transform);
-        tooltips.specialTooltipPanel = Ui("SpecialTooltipPanel", tooltips.transform);
-        tooltips.specialTitleText = Text("SpecialTitle", tooltips.specialTooltipPanel);
-        tooltips.fieldContainer = Ui("Fields", tooltips.specialTooltipPanel);
-        var field = Engine.Prefab("TooltipField");
-        field.AddComponent<RectTransform>();
-        Text("Name", field.transform);
-        Text("Value", field.transform);
-        tooltips.fieldPrefab = field.AddComponent<TooltipField>();
+        TooltipBox(null);
 
         // The windows, closed; each has its own Close button. Windows keeps itself across loads, so
         // they are under it.
@@ -196,12 +177,7 @@ public static partial class Scenes
         nation.nationColorBanner = Ui("Banner", nation.transform).gameObject.AddComponent<Image>();
         nation.defaultFont = font;
         nation.provincePanel = Ui("Provinces", nation.transform);
-        var provinceButton = Engine.Prefab("ProvinceButton");
-        provinceButton.AddComponent<RectTransform>();
-        provinceButton.AddComponent<Image>();
-        provinceButton.AddComponent<Button>();
-        Text("Text", provinceButton.transform);
-        nation.provinceButtonPrefab = provinceButton;
+        nation.provinceButtonPrefab = ButtonPrefab("ProvinceButton");
 
         var province = OpenWindow("province").gameObject.AddComponent<ProvinceWindow>();
         foreach (var f in new[] { "provinceName", "nationNameText", "populationCountText", "claimedTilesText", "structuresStatusText" })
@@ -225,12 +201,8 @@ public static partial class Scenes
     /// <summary>A trait button prefab: Image, Button, tooltip and a label.</summary>
     static T TraitButton<T>(string name) where T : Component
     {
-        var prefab = Engine.Prefab(name);
-        prefab.AddComponent<RectTransform>();
-        prefab.AddComponent<Image>();
-        prefab.AddComponent<Button>();
+        var prefab = ButtonPrefab(name);
         prefab.AddComponent<TooltipTarget>();
-        Text("Text", prefab.transform);
         return prefab.AddComponent<T>();
     }
 }

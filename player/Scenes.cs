@@ -57,6 +57,44 @@ public static partial class Scenes
         return button;
     }
 
+    /// <summary>A UI prefab asset: a RectTransform object outside the scene, only there to be instantiated.</summary>
+    public static GameObject UiPrefab(string name)
+    {
+        var prefab = Engine.Prefab(name);
+        prefab.AddComponent<RectTransform>();
+        return prefab;
+    }
+
+    /// <summary>A button prefab: Image, Button and a child "Text" label.</summary>
+    public static GameObject ButtonPrefab(string name)
+    {
+        var prefab = UiPrefab(name);
+        prefab.AddComponent<Image>();
+        prefab.AddComponent<Button>();
+        Text("Text", prefab.transform);
+        return prefab;
+    }
+
+    /// <summary>The tooltip box on its own canvas: the plain panel, and the special panel with its field prefab.</summary>
+    public static Tooltips TooltipBox(Transform parent)
+    {
+        var tooltips = Ui("Tooltips", parent).gameObject.AddComponent<Tooltips>();
+        tooltips.tooltipCanvas = tooltips.gameObject.AddComponent<Canvas>();
+        tooltips.canvasGroup = tooltips.gameObject.AddComponent<CanvasGroup>();
+        tooltips.tooltipPanel = Ui("TooltipPanel", tooltips.transform);
+        tooltips.titleText = Text("TooltipTitle", tooltips.tooltipPanel);
+        tooltips.descriptionPanel = Ui("TooltipDescription", tooltips.tooltipPanel).gameObject;
+        tooltips.descriptionText = Text("Text", tooltips.descriptionPanel.transform);
+        tooltips.specialTooltipPanel = Ui("SpecialTooltipPanel", tooltips.transform);
+        tooltips.specialTitleText = Text("SpecialTitle", tooltips.specialTooltipPanel);
+        tooltips.fieldContainer = Ui("Fields", tooltips.specialTooltipPanel);
+        var field = UiPrefab("TooltipField");
+        Text("Name", field.transform);
+        Text("Value", field.transform);
+        tooltips.fieldPrefab = field.AddComponent<TooltipField>();
+        return tooltips;
+    }
+
     /// <summary>A screen-space canvas with an event system beside it.</summary>
     public static Canvas Canvas(string name = "Canvas")
     {
@@ -98,8 +136,7 @@ public static partial class Scenes
 
         var mods = Add<ModUI>("ModUI", canvas.transform);
         mods.gridParent = Ui("ModGrid", canvas.transform);
-        var entry = Engine.Prefab("ModEntry");
-        entry.AddComponent<RectTransform>();
+        var entry = UiPrefab("ModEntry");
         entry.AddComponent<Image>();
         Text("Name", entry.transform);
         Text("Desc", entry.transform);
