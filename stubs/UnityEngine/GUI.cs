@@ -136,9 +136,10 @@ namespace UnityEngine
             if (pendingText != null) pendingAnyField = true;
             Event.current = new Event();
         }
+        static readonly KeyCode[] Keys = Enum.GetValues(typeof(KeyCode)).Cast<KeyCode>().Where(k => k != KeyCode.None && k < KeyCode.Mouse0).ToArray();
         internal static Event NextEvent()
         {
-            var key = Enum.GetValues(typeof(KeyCode)).Cast<KeyCode>().FirstOrDefault(k => k != KeyCode.None && k < KeyCode.Mouse0 && Input.GetKeyDown(k));
+            var key = Keys.FirstOrDefault(k => Input.GetKeyDown(k));
             return key != KeyCode.None ? new Event { type = EventType.KeyDown, keyCode = key } : new Event();
         }
         internal static void BeginFrame() => Event.current = NextEvent();

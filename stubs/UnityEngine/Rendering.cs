@@ -42,7 +42,7 @@ namespace UnityEngine
         {
             get
             {
-                if (white == null) { white = new Texture2D(4, 4); white.SetPixels(new Color[16].AsSpan().ToArray()); white.Fill(Color.white); }
+                if (white == null) { white = new Texture2D(4, 4); white.Fill(Color.white); }
                 return white;
             }
         }
