@@ -86,11 +86,12 @@ public static class Player
         Frames(1);
     }
 
-    /// <summary>Invokes the active UI button on the object of that name (a CoolButton listens on it), or
-    /// selects the input field of that name, as a click on it does.</summary>
+    /// <summary>Invokes the active UI button on the object of that name, or else with a label of that text
+    /// (a CoolButton listens on it), or selects the input field of that name, as a click on it does.</summary>
     static void Button(string name)
     {
-        var target = Engine.Objects().Where(g => g.name == name && g.activeInHierarchy)
+        var target = Engine.Objects().Where(g => g.activeInHierarchy).OrderBy(g => g.name != name)
+            .Where(g => g.name == name || g.GetComponentsInChildren<TMP_Text>().Any(t => t.text == name) || g.GetComponentsInChildren<Text>().Any(t => t.text == name))
             .Select(g => g.GetComponent<Selectable>()).FirstOrDefault(b => b != null && b.isActiveAndEnabled && (b is UnityEngine.UI.Button || b is TMP_InputField));
         if (target == null) Console.WriteLine("no active button " + name);
         else if (target is UnityEngine.UI.Button button) button.Press();

@@ -14,9 +14,9 @@ public class AgentDebugOverlay : MonoBehaviour
 
     void OnGUI()
     {
-        // The overlay stays off while the global switch is cleared or the agent registry is not
+        // The overlay stays off while the debug menu's toggle is cleared or the agent registry is not
         // yet set up.
-        if (!debugMode || InfiniteBox.Instance.Agents == null) return;
+        if (!DebugMenu.ShowAgentOverlay || InfiniteBox.Instance.Agents == null) return;
 
         foreach (var agent in InfiniteBox.Instance.Agents.GetAllAgents())
         {

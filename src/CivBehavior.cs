@@ -13,6 +13,8 @@ public class CivBehavior : AIBehavior
         // Creatures that already own a home never buy another.
         if (agent.blackboard.TryGet<BuildingInstance>("home", out var home) && home != null)
             return null;
+        if (agent.blackboard.TryGet<bool>("home_pending", out var pending) && pending)
+            return null;
 
         timer -= dt;
         // The gold check runs at most once every CHECK_INTERVAL seconds.

@@ -129,8 +129,8 @@ public class GodpowerLibrary : ArtifactLibrary
                 Nation attacker = pendingAttacker;
                 Nation defender = selectedNation;
 
-                // Can't declare war on yourself
-                if (attacker == defender)
+                // Can't declare war on yourself, or on no nation
+                if (attacker == defender || defender == null)
                 {
                     pendingAttacker = null;
                     return;

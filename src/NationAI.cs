@@ -90,9 +90,9 @@ public class NationAI
                 float targetRel = 0f;
 
                 // 1. CULTURAL & RACIAL BIAS RULES
-                if (!string.IsNullOrEmpty(nA.species.Artifact.displayName) && !string.IsNullOrEmpty(nB.species.Artifact.displayName))
+                if (!string.IsNullOrEmpty(nA.species?.Artifact.displayName) && !string.IsNullOrEmpty(nB.species?.Artifact.displayName))
                 {
-                    // The species bias applies only when both species have a display name. Same
+                    // The species bias applies only when both nations have a species with a display name. Same
                     // species adds +25; different species adds -20.
                     targetRel += (nA.species == nB.species) ? 25f : -20f;
                 }

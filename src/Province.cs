@@ -225,7 +225,7 @@ public class Province
             return;
         }
 
-        InfiniteBox.Instance.Buildings.SpawnBuilding(artifact, mapBoxCell, MapGen.MapBox.instance.tilemap, MapGen.MapBox.instance.transform);
+        InfiniteBox.Instance.Buildings.SpawnBuilding(artifact, mapBoxCell, MapGen.MapBox.instance.tilemap);
 
         BuildingInstance newCampfire;
         // The campfire is tracked only if the building is found registered after spawning.

@@ -23,7 +23,9 @@ public class DebugTests
         var agents = InfiniteBox.Instance.Agents.GetAllAgents();
         var a = InfiniteBox.Instance.Nations.FoundNation(agents[0], "Aland");
         InfiniteBox.Instance.Nations.FoundNation(agents[1], "Beland");
-        host.Run("button mainButton", "button time5", "frames 30", "key F12", "gui STATS", "gui DEBUG", "gui NATIONS", "gui ▶  Aland   ·   " + a.leader.agentName, "frames 1");
+        host.Run("button mainButton", "button time5", "frames 30", "key F12", "gui STATS", "frames 1");
+        Assert.DoesNotContain("<AgentDebugOverlay>", host.Screen);
+        host.Run("gui Agent Debug Overlay", "gui DEBUG", "gui NATIONS", "gui ▶  Aland   ·   " + a.leader.agentName, "frames 1");
         string s = host.Screen;
         Assert.Contains("<DebugMenu> Total Agents\n<DebugMenu> 2\n", s);
         Assert.Contains("<DebugMenu> Nations\n<DebugMenu> 2\n", s);
@@ -38,6 +40,8 @@ public class DebugTests
         Assert.DoesNotContain("AI: Relax", host.Screen);
         host.Run("gui CoreBehavior", "frames 2");
         Assert.Contains("<AgentDebugOverlay> AI: Relax", host.Screen);
+        host.Run("gui Agent Debug Overlay", "frames 1");
+        Assert.DoesNotContain("<AgentDebugOverlay>", host.Screen);
         Assert.DoesNotContain("trees 0,", host.Screen);
         host.Run("gui CLEAR TREES");
         Assert.Contains("trees 0,", host.Screen);

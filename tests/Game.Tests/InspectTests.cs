@@ -29,12 +29,10 @@ public class InspectTests
         var nation = box.Nations.nations[0];
         Assert.Contains($"{nation.name}</color> has been founded by", host.Screen);
 
-        // Zoomed out, the territory shows: hovering it shows the nation, a click opens its window. A
-        // tile two cells off the campfire is clear of its collider.
-        var tiles = NationGrid.Instance.nationTilemap;
-        var cell = nation.provinces[0].claimedTiles.First() + new Vector3Int(2, 0, 0);
-        NationGrid.Instance.ClaimTile(cell, nation.provinces[0]);
-        string territory = Over(tiles.GetComponent<Collider2D>(), tiles.GetCellCenterWorld(cell));
+        // Zoomed out, the territory shows and the buildings hide: hovering the capital's campfire
+        // shows the nation, a click opens its window.
+        var fire = Camera.main.WorldToScreenPoint(nation.provinces[0].campfire.gameObject.transform.position);
+        string territory = $"mouse {fire.x} {fire.y}";
         host.Run("button time0", "button mainButton", "frames 60", territory, "frames 2");
         Assert.Contains($"[SpecialTitle] {nation.name}", host.Screen);
         Assert.Contains("[Name] Population", host.Screen);

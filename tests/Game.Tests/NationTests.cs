@@ -197,7 +197,7 @@ public class NationTests
     }
 
     [Fact]
-    public void MonthlyTaxTakesUpTo500GoldFromEachMemberWithAHome()
+    public void MonthlyTaxTakesUpTo500GoldFromEachMemberWithAHomeAndAHomeIsBoughtOnce()
     {
         using var host = new Host("World");
         host.Run("frames 2");
@@ -219,6 +219,14 @@ public class NationTests
         Assert.Equal(900, homeless.inventory.GetCount(gold));
         Assert.Equal(820, capital.inventory.GetCount(gold));
         Assert.Equal("paid 320 gold in taxes to Aland", AIActivity.Get(poor));
+
+        // At the campfire with 10 000 gold, the homeless member pays 5 000 for a home, then waits for it.
+        var civ = new CivBehavior();
+        homeless.inventory.Add(gold, 9100);
+        homeless.position = capital.campfire.gameObject.transform.position;
+        civ.ProposeIntent(homeless, 10f);
+        civ.ProposeIntent(homeless, 10f);
+        Assert.Equal(5000, homeless.inventory.GetCount(gold));
     }
 
     [Fact]
@@ -250,6 +258,12 @@ public class NationTests
         Assert.Contains("[DIPLOMACY] Geopolitical breakdown between Aland and Bland (-85.0 score)", host.Screen);
         ai.TickAISystem(Nations);
         Assert.Equal(-100f, ai.GetRelations(a.id, b.id));
+
+        // A nation without a species (rebels with no leader) takes no species bias: far off, it stays at 0.
+        var c = Found(130, 100, "Cland");
+        c.species = null;
+        ai.TickAISystem(Nations);
+        Assert.Equal(0f, ai.GetRelations(a.id, c.id));
     }
 
     [Fact]

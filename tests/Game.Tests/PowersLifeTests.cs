@@ -57,10 +57,12 @@ public class PowersLifeTests
         Assert.True(sick.currentHealth < 50);
         Assert.Equal(10, Kind("sheep").currentHealth);
 
-        // Whisper of War: one nation's land, then the other's. Each nation holds one tile yet, under its
-        // campfire, so each click also opens the building window, closed before going on.
+        // Whisper of War: one nation's land, then the other's; land of no nation between ends the pick.
+        // Each nation holds one tile yet, under its campfire, so each click on it also opens the
+        // building window, closed before going on.
         Vector3Int a = nations[0].provinces[0].GetCenterTile(), b = nations[1].provinces[0].GetCenterTile();
-        host.Run("button nationsButton", "button whisper", $"clickworld {a.x}.5 {a.y}.5", "button Close", "frames 1");
+        host.Run("button nationsButton", "button whisper", $"clickworld {a.x}.5 {a.y}.5", "button Close", $"clickworld {a.x + 5}.5 {a.y}.5",
+                 $"clickworld {a.x}.5 {a.y}.5", "button Close", "frames 1");
         Assert.Empty(InfiniteBox.Instance.Nations.activeWars);
         host.Run($"clickworld {b.x}.5 {b.y}.5", "button Close", "frames 1");
         var war = Assert.Single(InfiniteBox.Instance.Nations.activeWars);
@@ -113,7 +115,7 @@ public class PowersLifeTests
         var chonk = Kind("chunkyjesus");
         Assert.All(Agents.Where(a => a != chonk && !a.IsEgg && (a.position - chonk.position).magnitude < 59),
                    a => Assert.True(a.blackboard.TryGet("jesus", out Agent j) && j == chonk));
-        Assert.Contains("<AgentDebugOverlay> ACT: forming holy circle", host.Screen);
+        Assert.Contains(Agents, a => AIActivity.Get(a) == "forming holy circle");
         Calenda.SetTimeScale(1);
     }
 
