@@ -16,21 +16,21 @@ public class AIController
     public AIController(Agent agent, List<AIBehavior> behaviors)
     {
         _agent = agent;
-        // Copy to avoid reference to shared list that could be modified
+        // Copy to avoid reference to shared list that could be modified, and each behaviour so its state is this agent's
         _behaviors = new List<AIBehavior>(behaviors.Count);
         for (int i = 0; i < behaviors.Count; i++)
-            _behaviors.Add(behaviors[i]);
+            _behaviors.Add(behaviors[i].Copy());
     }
 
     public void AddBehaviors(List<AIBehavior> extra)
     {
         foreach (var b in extra)
-            _behaviors.Add(b);
+            _behaviors.Add(b.Copy());
     }
 
     public void RemoveBehavior(AIBehavior shit)
     {
-        _behaviors.Remove(shit);
+        _behaviors.Remove(_behaviors.Find(b => b.original == shit));
     }
 
     public void Tick(float deltaTime)

@@ -153,8 +153,8 @@ public class PowersLifeTests
             return intent;
         }
         var low = new Fixed { priority = 3 }; var first = new Fixed { priority = 5 }; var second = new Fixed { priority = 5 };
-        Assert.Same(first, Chosen(low, first, second).sourceBehavior);
-        Assert.Same(second, Chosen(low, second, first).sourceBehavior);
+        Assert.Same(first, Chosen(low, first, second).sourceBehavior.original);
+        Assert.Same(second, Chosen(low, second, first).sourceBehavior.original);
         var core = Chosen(first, new FixedCore());
         Assert.Equal(AIIntentType.Relax, core.type);
         Assert.Null(core.sourceBehavior);
@@ -172,7 +172,14 @@ public class PowersLifeTests
             (needs.fatigue, needs.stress, needs.boredom) = i switch { 0 => (0, 65, 45), 1 => (0, 0, 45), _ => (0, 0, 0) };
         }
         Assert.Equal(new[] { (AIIntentType.Sleep, 10f), (AIIntentType.Relax, 8f), (AIIntentType.Talk, 7f), (AIIntentType.Wander, 1f) }, ladder);
+
+        // Each agent runs its own copy of its kind's behaviours: side by side, each human struck by
+        // another sheep keeps its own attacker as its target.
+        var strikers = new[] { 114, 116 }.Select(y => InfiniteBox.Instance.Agents.Spawn("sheep", new Vector3(101.5f, y + 0.5f))).ToList();
+        for (int i = 0; i < 2; i++) Agents[i].lastAttacker = strikers[i];
         Calenda.SetTimeScale(1);
+        foreach (var i in new[] { 0, 1, 0 }) Agents[i].Tick(0.1f);
+        for (int i = 0; i < 2; i++) Assert.Same(strikers[i], Agents[i].blackboard.TryGet("intent", out AIIntent attack) ? attack.targetAgent : null);
     }
 
     [Fact]
@@ -207,7 +214,7 @@ public class PowersLifeTests
         Assert.NotEmpty(baby.profession.behaviors);
         var controller = typeof(Agent).GetField("_aiController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(baby);
         var behaviors = (List<AIBehavior>)typeof(AIController).GetField("_behaviors", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(controller);
-        Assert.All(baby.profession.behaviors, b => Assert.Contains(b, behaviors));
+        Assert.All(baby.profession.behaviors, b => Assert.Contains(b, behaviors.Select(x => x.original)));
 
         // Old age: no death before forty, certain death by ninety.
         while (!father.IsDead && father.Age < 95) father.AdvanceOneDay();
