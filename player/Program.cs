@@ -90,9 +90,9 @@ public static class Player
     /// (a CoolButton listens on it), or selects the input field of that name, as a click on it does.</summary>
     static void Button(string name)
     {
-        var target = Engine.Objects().Where(g => g.activeInHierarchy).OrderBy(g => g.name != name)
-            .Where(g => g.name == name || g.GetComponentsInChildren<TMP_Text>().Any(t => t.text == name) || g.GetComponentsInChildren<Text>().Any(t => t.text == name))
-            .Select(g => g.GetComponent<Selectable>()).FirstOrDefault(b => b != null && b.isActiveAndEnabled && (b is UnityEngine.UI.Button || b is TMP_InputField));
+        var target = Engine.Objects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Selectable>())
+            .Where(b => b != null && b.isActiveAndEnabled && (b is UnityEngine.UI.Button || b is TMP_InputField)).OrderBy(b => b.gameObject.name != name)
+            .FirstOrDefault(b => b.gameObject.name == name || b.GetComponentsInChildren<TMP_Text>().Any(t => t.text == name) || b.GetComponentsInChildren<Text>().Any(t => t.text == name));
         if (target == null) Console.WriteLine("no active button " + name);
         else if (target is UnityEngine.UI.Button button) button.Press();
         else EventSystem.current?.SetSelectedGameObject(target.gameObject);
