@@ -33,7 +33,7 @@ public class NationTests
     }
 
     /// <summary>Whip trees around a cell, as Nature grows them there in time.</summary>
-    static void PlantTrees(int x, int y)
+    internal static void PlantTrees(int x, int y)
     {
         foreach (var (dx, dy) in new[] { (3, 0), (-3, 1), (0, 3), (1, -3) })
             InfiniteBox.Instance.Trees.SpawnTree(Get<TreeArtifact>("whip"), new Vector3Int(x + dx, y + dy, 0), MapGen.MapBox.instance.tilemap, null);
@@ -148,6 +148,7 @@ public class NationTests
         foreach (var member in home.population.Where(m => m != commander)) member.SetProfession(soldier);
         Until(host, () => home.population.Count(m => m != commander && Vector3.Distance(m.position, commander.position) < 4f) >= 2, 600, "soldiers formed up");
 
+        (a.name, b.name) = ("Aland", "Bland"); // the console finds nations by name, and drawn names can match
         Consul.Execute($"declare_war {a.name} {b.name}");
         Assert.Contains($"WAR DECLARED: {a.name} war against {b.name}", host.Screen);
         Assert.True(a.IsAtWarWith(b) && b.IsAtWarWith(a));

@@ -14,7 +14,10 @@ public class PowersLifeTests
     {
         using var host = new Host("World");
         // Trees grow while humans and carnis, far apart, each found a nation.
-        host.Run("frames 2", "button spawningButton", "button humanspawn", "clickworld 100 115", "clickworld 101 115",
+        host.Run("frames 2");
+        NationTests.PlantTrees(100, 115);
+        NationTests.PlantTrees(20, 60);
+        host.Run("button spawningButton", "button humanspawn", "clickworld 100 115", "clickworld 101 115",
                  "button carnisspawn", "clickworld 20 60", "clickworld 21 60", "button mainButton", "button time5");
         var nations = InfiniteBox.Instance.Nations.nations;
         for (int i = 0; i < 50 && nations.Count < 2; i++) host.Run("frames 10");
@@ -44,9 +47,9 @@ public class PowersLifeTests
 
         // Necrosis on the sheep (a carrier), Chonk (immune) and a human; a human three cells off
         // catches it once time runs.
-        host.Run("button spawningButton", "button humanspawn", "clickworld 106.5 54.5", "clickworld 109.5 53.5", "frames 1");
+        host.Run("button spawningButton", "button humanspawn", "clickworld 106.5 54.5", "clickworld 106.5 56.5", "frames 1");
         var sick = Agents.First(a => At(a, 106, 54));
-        var other = Agents.First(a => At(a, 109, 53));
+        var other = Agents.First(a => At(a, 106, 56));
         host.Run("button disastersButton", "button necrosis", "clickworld 106.5 53.5", "frames 1");
         Assert.True(Kind("sheep").HasIllness("necrotic_plague") && sick.HasIllness("necrotic_plague"));
         Assert.False(other.HasIllness("necrotic_plague") || Kind("chunkyjesus").HasIllness("necrotic_plague"));
@@ -84,7 +87,9 @@ public class PowersLifeTests
     {
         using var host = new Host("World");
         host.Run("frames 2", "button spawningButton", "button humanspawn");
+        NationTests.PlantTrees(101, 115); // wood for a nation, at whose campfire the humans sleep
         foreach (var (x, y) in new[] { (100, 115), (101, 115), (102, 115), (100, 116), (101, 116), (102, 116) }) host.Run($"clickworld {x}.5 {y}.5");
+        (Agents[0].gender, Agents[1].gender) = (Gender.Female, Gender.Male); // genders are drawn at random: one couple at least
         host.Run("button sheepspawn", "clickworld 110.5 118.5", "clickworld 111.5 118.5", "clickworld 111.5 119.5",
                  "button duckspawn", "clickworld 120.5 118.5", "clickworld 121.5 118.5", "clickworld 121.5 119.5",
                  "button peanutspawn", "clickworld 60.5 53.5", "button rabbitspawn", "clickworld 62.5 53.5", "clickworld 63.5 53.5",
@@ -111,7 +116,9 @@ public class PowersLifeTests
         Assert.DoesNotContain(Agents, a => a.Artifact.id == "rabbit");
 
         // Chonk, at normal speed, draws everyone within 60 into its circle.
-        host.Run("button mainButton", "button time0.5", "button spawningButton", "button chunkyjesusspawn", "clickworld 101.5 115.5", "frames 6");
+        host.Run("button mainButton", "button time0.5", "button spawningButton", "button chunkyjesusspawn");
+        var free = Enumerable.Range(0, 20).Select(i => new Vector2(101.5f + i, 115.5f)).First(p => Physics2D.OverlapPointAll(p).Length == 0); // a click on an agent or building summons nothing
+        host.Run($"clickworld {free.x} {free.y}", "frames 6");
         var chonk = Kind("chunkyjesus");
         Assert.All(Agents.Where(a => a != chonk && !a.IsEgg && (a.position - chonk.position).magnitude < 59),
                    a => Assert.True(a.blackboard.TryGet("jesus", out Agent j) && j == chonk));
