@@ -128,9 +128,9 @@ public static class AIActionExecutor
 
     static void Wander(Agent agent, float dt)
     {
-        // With no stored target the agent heads to Vector3.zero until it comes within 0.25 of it.
+        // With no stored target the agent counts as arrived, so a new target near it is rolled.
         if (!agent.blackboard.TryGet("wanderTarget", out Vector3 target))
-            target = Vector3.zero;
+            target = agent.position;
 
         float dx = agent.position.x - target.x;
         float dy = agent.position.y - target.y;

@@ -1,11 +1,55 @@
 using System.Collections.Generic;
+using UnityEngine;
 
-public class AIBlackboard
+[System.Serializable]
+public class AIBlackboard : ISerializationCallbackReceiver
 {
     /// <summary>
     /// Values are stored as object, so value types are boxed on Set.
     /// </summary>
     Dictionary<string, object> data = new();
+
+    // JsonUtility writes no dictionary, so a save carries the plain values in parallel lists, keys
+    // beside values, one pair a type; references to agents, buildings and intents are not saved.
+    [SerializeField] List<string> boolKeys = new(), intKeys = new(), floatKeys = new(), stringKeys = new(), vectorKeys = new(), cellKeys = new();
+    [SerializeField] List<bool> bools = new();
+    [SerializeField] List<int> ints = new();
+    [SerializeField] List<float> floats = new();
+    [SerializeField] List<string> strings = new();
+    [SerializeField] List<Vector3> vectors = new();
+    [SerializeField] List<Vector3Int> cells = new();
+
+    public void OnBeforeSerialize()
+    {
+        Take(boolKeys, bools); Take(intKeys, ints); Take(floatKeys, floats);
+        Take(stringKeys, strings); Take(vectorKeys, vectors); Take(cellKeys, cells);
+    }
+
+    public void OnAfterDeserialize()
+    {
+        Put(boolKeys, bools); Put(intKeys, ints); Put(floatKeys, floats);
+        Put(stringKeys, strings); Put(vectorKeys, vectors); Put(cellKeys, cells);
+    }
+
+    void Take<T>(List<string> keys, List<T> values)
+    {
+        keys.Clear();
+        values.Clear();
+        foreach (var entry in data)
+        {
+            if (entry.Value is T value)
+            {
+                keys.Add(entry.Key);
+                values.Add(value);
+            }
+        }
+    }
+
+    void Put<T>(List<string> keys, List<T> values)
+    {
+        for (int i = 0; i < keys.Count; i++)
+            data[keys[i]] = values[i];
+    }
 
     public void Set<T>(string key, T value)
     {

@@ -93,6 +93,7 @@ public class Agent
     public EmotionState emotion { get; private set; } = new EmotionState(); // custom emotion state
 
     private float thinkTimer = 0f;
+    private float thinkElapsed = 0f; // scaled seconds since the last decision
     private const float THINK_INTERVAL = 0.05f; // seconds between decisions
     private float _illnessTickTimer = 0f;
     private const float ILLNESS_TICK_INTERVAL = 1f; // seconds between illness effects
@@ -186,6 +187,7 @@ public class Agent
         if (currentHealth <= 0 && !IsDead)
         {
             Die(); // killed by something?
+            return;
         }
 
         if (IsEgg) { return; }
@@ -210,23 +212,26 @@ public class Agent
 
         float modifiedDeltaTime = deltaTime * Calenda.TimeScale;
 
-        // Decisions run at most once per 0.05 scaled seconds, but the stored intent is executed
-        // every tick. With a large time scale, one tick can overshoot the interval, and the timer
-        // then resets instead of catching up.
+        // Decisions run at most once per 0.05 scaled seconds and are given all the scaled time
+        // since the last one, while the stored intent is executed every tick. With a large time
+        // scale, one tick can overshoot the interval, and the timer then resets.
         thinkTimer -= modifiedDeltaTime;
+        thinkElapsed += modifiedDeltaTime;
         if (thinkTimer <= 0f)
         {
             thinkTimer = THINK_INTERVAL;
+            float thinkDeltaTime = thinkElapsed;
+            thinkElapsed = 0f;
 
             if (Consul.GetConvarBool("emotions"))
             {
-                UpdateNeeds(modifiedDeltaTime);
+                UpdateNeeds(thinkDeltaTime);
             }
 
-            UpdateIllnessLogic(modifiedDeltaTime);
+            UpdateIllnessLogic(thinkDeltaTime);
 
             // 1) Let behaviors modify intent (AIController)
-            _aiController.Tick(modifiedDeltaTime);
+            _aiController.Tick(thinkDeltaTime);
 
             // 2) Resolve final intent (IntentResolver)
             if (!IntentResolver.Resolve(this, out var resolved) || resolved.type == AIIntentType.None)
@@ -607,13 +612,14 @@ public class Agent
         if (traits.Contains(trait))
             return; // already has trait
 
-        // The new trait's stats are added before opposites are removed, and those removed
-        // opposites keep their stats applied.
+        // The new trait's stats are added, and the stats of the opposites it removes are taken off.
         traits.Add(trait);
 
         if (trait.stats != null)
             stats.Add(trait.stats);
 
+        foreach (var opposite in traits.Where(t => t.stats != null && trait.oppositeTraitIds != null && trait.oppositeTraitIds.Contains(t.id)))
+            stats.Subtract(opposite.stats);
         ResolveOpposites(trait);
     }
 
@@ -628,11 +634,13 @@ public class Agent
 
     private void ResolveOpposites()
     {
-        // The loop iterates over a copy because ResolveOpposites removes items from the set. When
-        // two traits list each other, which one stays depends on set order.
+        // The loop iterates over a copy because ResolveOpposites removes items from the set, and
+        // skips a trait already removed. When two traits list each other, which one stays depends
+        // on set order.
         foreach (var trait in traits.ToList())
         {
-            ResolveOpposites(trait);
+            if (traits.Contains(trait))
+                ResolveOpposites(trait);
         }
     }
 

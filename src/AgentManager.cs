@@ -150,13 +150,16 @@ public class AgentManager : InfiniteManager
 
         foreach (var agentData in _loadedDataCache)
         {
-            // Agents are spawned without a parent, so loaded babies get a null "parent" on their
-            // blackboard. An unknown artifact id is skipped.
+            // Agents are spawned without a parent, and the saved blackboard keeps no references, so
+            // loaded babies have no "parent". An unknown artifact id is skipped.
             Agent newAgent = Spawn(agentData.artifactId, agentData.position,
                                    agentData.isBaby, null, agentData.isEgg);
             if (newAgent != null)
             {
                 newAgent.currentHealth = agentData.health;
+                // A save written without a blackboard leaves the new one.
+                if (agentData.blackboard != null)
+                    newAgent.blackboard = agentData.blackboard;
                 context.RegisterLoadedObject(agentData.refId, newAgent);
             }
         }
@@ -269,8 +272,8 @@ public class AgentManager : InfiniteManager
 
         if (_agentsToAdd.Count > 0)
         {
-            // Adds are applied after removes, so an agent spawned and removed in the same frame is
-            // added anyway.
+            // Adds are applied after removes; an agent removed before its flush has already left
+            // _agentsToAdd in RemoveAgent.
             _agents.AddRange(_agentsToAdd);
             _agentsToAdd.Clear();
         }
@@ -373,6 +376,9 @@ public class AgentManager : InfiniteManager
     public void RemoveAgent(Agent agent)
     {
         if (agent == null)
+            return;
+        // An agent not yet flushed in is dropped from the adds instead.
+        if (_agentsToAdd.Remove(agent))
             return;
 
         // HashSet.Add returns false for duplicates

@@ -210,8 +210,8 @@ public class AgentView : MonoBehaviour
         // 3. Coloring via trait
 		Color speciesCol = GetSpeciesColor();
 		renderer.GetPropertyBlock(mpb);
-		// The species tint overwrites the hover yellow each frame.
-		mpb.SetColor(ColorProp, speciesCol);
+		// The hover yellow holds while the pointer is over the agent; otherwise the species tint.
+		mpb.SetColor(ColorProp, isHovering ? Color.yellow : speciesCol);
 		renderer.SetPropertyBlock(mpb);
 
         // 4. Flipping & Scaling

@@ -73,9 +73,11 @@ public class CombatBehavior : AIBehavior
 
         if (target == null)
         {
-            // An attacker still alive takes precedence over searching for the nearest enemy.
+            // An attacker still alive and within the disengage range takes precedence over
+            // searching for the nearest enemy.
             Agent attacker = agent.lastAttacker;
-            if (attacker != null && !attacker.IsDead)
+            if (attacker != null && !attacker.IsDead &&
+                ((Vector2)(selfPos - attacker.position)).sqrMagnitude <= disengageRangeSq)
                 target = attacker;
             else
                 target = FindNearestEnemy(agent, selfPos);

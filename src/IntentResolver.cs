@@ -10,9 +10,8 @@ public class IntentResolver
             return false;
 
         intent = stored;
-        // The intent is consumed by overwriting it with default rather than removing it, so a
-        // later TryGet still succeeds.
-        agent.blackboard.Set("intent", default(AIIntent));
+        // The intent is consumed: it is removed, so a later Resolve finds none.
+        agent.blackboard.Remove("intent");
         return true;
     }
 }

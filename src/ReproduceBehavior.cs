@@ -108,6 +108,7 @@ public class ReproduceBehavior : AIBehavior
         {
             Agent other = agents[i];
             if (other == self) continue;
+            if (!other.IsAdult || other.IsDead || other.IsPregnant) continue;
             if (other.gender == self.gender) continue;
             if (other.needs.lust < 20f) continue;
             if (other.Artifact.id != targetId) continue;

@@ -62,6 +62,8 @@ public class ResourceGatherBehavior : AIBehavior
         // Always adds one item, regardless of the drop.
         agent.AddItem(drop.GetItem(), 1);
 
+        // Unregistered now, so no other agent finds it before the deferred destroy.
+        InfiniteBox.Instance.ResourceDrops.Unregister(drop);
         Object.Destroy(drop.gameObject);
         // Object.Destroy takes effect at the end of the frame, so drop.name still reads here.
         AIActivity.Set(agent, $"picked up {drop.name}");

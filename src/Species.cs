@@ -74,9 +74,11 @@ public class Species
     
     private void ResolveOpposites()
     {
-        // Iterates a snapshot because resolving removes entries from traits.
+        // Iterates a snapshot because resolving removes entries from traits; a trait already
+        // removed is skipped, so of two traits that list each other the one met first stays.
         foreach (var trait in traits.ToList())
-            ResolveOpposites(trait);
+            if (traits.Contains(trait))
+                ResolveOpposites(trait);
     }
 
     private void ResolveOpposites(SpeciesTraitArtifact addedTrait)

@@ -177,7 +177,8 @@ public class SpeciesTraitLibrary : ArtifactLibrary
             .SetCategory(SpeciesTraitCategory.Chaos)
             .Build());
 
-        // "egg" and "sex" exclude each other, and each names the other as its opposite.
+        // "egg" and "sex" exclude each other, and each names the other as its opposite. "sex" also
+        // names the egg-count traits, which name it.
         ArtifactManager.Instance.Register<SpeciesTraitArtifact>(new SpeciesTraitBuilder("egg")
             .SetName("Asexual Reproduction")
             .SetDescription("These creatures reproduce by laying eggs.")
@@ -190,6 +191,9 @@ public class SpeciesTraitLibrary : ArtifactLibrary
             .SetDescription("These creatures reproduce sexually.")
             .SetCategory(SpeciesTraitCategory.Body)
             .AddOpposite("egg")
+            .AddOpposite("egg_low")
+            .AddOpposite("egg_medium")
+            .AddOpposite("egg_high")
             .Build());
 
         // The egg-count traits exclude one another and also exclude "sex". None of them lists

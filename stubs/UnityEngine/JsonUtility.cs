@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public static class JsonUtility
     {
-        /// <summary>Public fields and [SerializeField] fields only, of types Unity serializes; no properties, no dictionaries.</summary>
+        /// <summary>Public fields and [SerializeField] fields only, of types Unity serializes; no properties, no dictionaries; ISerializationCallbackReceiver is called.</summary>
         class UnityRules : DefaultContractResolver
         {
             protected override List<MemberInfo> GetSerializableMembers(Type type)
@@ -34,7 +34,13 @@ namespace UnityEngine
             {
                 if (objectType.IsPrimitive || objectType == typeof(string) || objectType.IsEnum || objectType.IsArray || IsList(objectType))
                     return base.CreateContract(objectType);
-                return CreateObjectContract(objectType);
+                var contract = CreateObjectContract(objectType);
+                if (typeof(ISerializationCallbackReceiver).IsAssignableFrom(objectType))
+                {
+                    contract.OnSerializingCallbacks.Add((o, _) => ((ISerializationCallbackReceiver)o).OnBeforeSerialize());
+                    contract.OnDeserializedCallbacks.Add((o, _) => ((ISerializationCallbackReceiver)o).OnAfterDeserialize());
+                }
+                return contract;
             }
 
             static bool IsList(Type t) => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>);

@@ -179,6 +179,10 @@ public class PowersLifeTests
             (needs.fatigue, needs.stress, needs.boredom) = i switch { 0 => (0, 65, 45), 1 => (0, 0, 45), _ => (0, 0, 0) };
         }
         Assert.Equal(new[] { (AIIntentType.Sleep, 10f), (AIIntentType.Relax, 8f), (AIIntentType.Talk, 7f), (AIIntentType.Wander, 1f) }, ladder);
+        // A wanderer with no target yet picks one near itself.
+        agent.blackboard.Remove("wanderTarget");
+        AIActionExecutor.Execute(agent, new AIIntent { type = AIIntentType.Wander }, 0.1f);
+        Assert.True(agent.blackboard.TryGet("wanderTarget", out Vector3 roam) && (roam - agent.position).magnitude < 5);
 
         // Each agent runs its own copy of its kind's behaviours: side by side, each human struck by
         // another sheep keeps its own attacker as its target.
@@ -187,6 +191,10 @@ public class PowersLifeTests
         Calenda.SetTimeScale(1);
         foreach (var i in new[] { 0, 1, 0 }) Agents[i].Tick(0.1f);
         for (int i = 0; i < 2; i++) Assert.Same(strikers[i], Agents[i].blackboard.TryGet("intent", out AIIntent attack) ? attack.targetAgent : null);
+        // A striker that runs beyond the disengage range is let go.
+        strikers[0].position.x += 20;
+        Agents[0].Tick(0.1f);
+        Assert.True(Agents[0].blackboard.TryGet("intent", out AIIntent after) && after.type != AIIntentType.Attack);
     }
 
     [Fact]
@@ -198,6 +206,10 @@ public class PowersLifeTests
         mother.needs.lust = father.needs.lust = 30;
         new ReproduceBehavior().ProposeIntent(mother, 0.1f);
         Assert.True(mother.IsPregnant);
+        // Another man nearby does not take the pregnant mother for a mate.
+        Agents[3].gender = Gender.Male;
+        mother.needs.lust = 30;
+        Assert.Null(new ReproduceBehavior().ProposeIntent(Agents[3], 0.1f));
         for (int day = 0; day < 29; day++) mother.AdvanceOneDay();
         host.Run("frames 1");
         Assert.Empty(mother.children);
@@ -252,6 +264,25 @@ public class PowersLifeTests
         Assert.True(sick.currentHealth < 50);
         sheep.UpdateIllnessLogic(1f);
         Assert.Equal(10, sheep.currentHealth);
+
+        // Frames shorter than the decision interval: a second of them raises hunger by 0.1.
+        Calenda.SetTimeScale(1);
+        far.needs.hunger = 0;
+        for (int i = 0; i < 60; i++) far.Tick(1 / 60f);
+        Assert.InRange(far.needs.hunger, 0.09f, 0.1001f);
+    }
+
+    [Fact]
+    public void OfTwoOpposedSpeciesTraitsOneStaysAndSexDropsAnEggCount()
+    {
+        using var host = Paused(("human", 100, 115));
+        var both = new Species(new SpeciesBuilder("both").AddTrait("hivemind").AddTrait("freethinker").Build());
+        Assert.Equal(new[] { "hivemind" }, both.traits.Select(t => t.id));
+
+        var species = Agents[0].species;
+        species.AddTrait(ArtifactManager.Instance.Get<SpeciesTraitArtifact>("egg_low"));
+        species.AddTrait(ArtifactManager.Instance.Get<SpeciesTraitArtifact>("sex"));
+        Assert.True(species.HasTrait("sex") && !species.HasTrait("egg_low"));
         Calenda.SetTimeScale(1);
     }
 }

@@ -104,4 +104,22 @@ public class SaveTests
         host.Run("button mainButton", "button time5", "frames 10", "button time0.5"); // saved on day 1, before the trees
         Assert.Empty(box.Trees._trees);
     }
+
+    [Fact]
+    public void AnAgentsBlackboardComesBackWithALoad()
+    {
+        using var host = new Host("World");
+        host.Run("frames 1");
+        var mother = InfiniteBox.Instance.Agents.Spawn("human", new Vector3(100.5f, 115.5f));
+        host.Run("frames 1");
+        mother.blackboard.Set("isPregnant", true);
+        mother.PregnancyMonths = 1.5f;
+
+        SaveManager.SaveGame();
+        SaveManager.LoadGame();
+        host.Run("frames 2");
+        var loaded = Assert.Single(InfiniteBox.Instance.Agents.GetAllAgents());
+        Assert.True(loaded.IsPregnant);
+        Assert.Equal(1.5f, loaded.PregnancyMonths);
+    }
 }
