@@ -218,7 +218,13 @@ public sealed class CityPlanner
         {
             // This compares the whole order list against the limit, not just the orders added in
             // this pass.
-            if (constructionOrders.Count >= maxConcurrent) break;
+            if (constructionOrders.Count >= maxConcurrent)
+            {
+                // Home requests left without an order go back in the queue for the next plan.
+                for (int j = i; j < candidates.Count; j++)
+                    if (candidates[j].requester != null) RequestHome(candidates[j].requester);
+                break;
+            }
 
             var item = candidates[i];
 

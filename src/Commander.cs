@@ -113,6 +113,7 @@ public class Commander : AIBehavior
                     break;
                 }
             }
+            if (targetProvince != null) break;
         }
 
         // Annexes only a province of another nation with no living soldier or commander in its

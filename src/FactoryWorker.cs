@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -17,7 +18,8 @@ public sealed class FactoryWorker : AIBehavior
         if (orders.Count == 0)
             return null;
 
-        if (current == null)
+        // An order crafted or dropped elsewhere meanwhile is given up for the first one still queued.
+        if (current == null || !orders.Contains(current.Value))
             current = orders[0];
 
         var order = current.Value;
@@ -44,11 +46,17 @@ public sealed class FactoryWorker : AIBehavior
     }
     /// <summary>
     /// Consumes every recipe ingredient from the province inventory, adds the result and removes
-    /// the order.
+    /// the order. An order whose ingredients ran short is removed uncrafted.
     /// </summary>
     private void Craft(Agent agent, Province province, ProductionOrder order)
     {
         var recipe = order.item.recipe;
+
+        if (recipe.ingredients.Exists(c => province.inventory.GetCount(ArtifactManager.Instance.Get<ItemArtifact>(c.id)) < c.amount))
+        {
+            province.itemPlanner.RemoveOrder(order);
+            return;
+        }
 
         for (int i = 0; i < recipe.ingredients.Count; i++)
         {

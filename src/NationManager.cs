@@ -385,6 +385,7 @@ public class NationManager : InfiniteManager
             
             WarSaveData wd = new WarSaveData();
             wd.refId = context.GetOrAssignId(war);
+            wd.id = war.id;
             wd.warName = war.warName;
             wd.primaryAttackerRefId = context.GetOrAssignId(war.primaryAttacker);
             wd.primaryDefenderRefId = context.GetOrAssignId(war.primaryDefender);
@@ -446,7 +447,7 @@ public class NationManager : InfiniteManager
 
         if (_loadedDataCache.activeWars != null) {
             foreach (var wData in _loadedDataCache.activeWars) {
-                War w = new War(wData.refId, null, null);
+                War w = new War(wData.id, null, null);
                 w.warName = wData.warName;
                 activeWars.Add(w);
                 context.RegisterLoadedObject(wData.refId, w);

@@ -65,6 +65,10 @@ public class Province
         // commander.
         EnsureCommander(); // Ensure every province always has a functional commander
 
+        // A claim waits out the cooldown since the last one.
+        expansionTimer -= dt;
+        if (expansionTimer > 0f) return;
+
         // 1. Compile all unclaimed, directly adjacent cells
         var candidates = GetAdjacentTiles()
             .Where(cell => !claimedTiles.Contains(cell) && !NationGrid.Instance.IsClaimed(cell))
@@ -80,6 +84,7 @@ public class Province
         if (!ConsumeResourcesForExpansion(bestCell)) return;
 
         // 4. Fulfill expansion or frontier settlement
+        expansionTimer = EXPANSION_COOLDOWN;
         ClaimTile(bestCell);
     }
 

@@ -99,6 +99,7 @@ public class InventoryItemSaveData
 public class WarSaveData
 {
     public int refId;
+    public int id;
     public string warName;
     public int primaryAttackerRefId;
     public int primaryDefenderRefId;

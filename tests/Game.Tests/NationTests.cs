@@ -62,9 +62,11 @@ public class NationTests
         Assert.Equal(nation, NationGrid.Instance.GetNationAtCell(tile));
         Assert.Equal(new Color(nation.color.r, nation.color.g, nation.color.b, 0.5f), NationGrid.Instance.nationTilemap.GetColor(tile));
 
-        // Gold in the treasury buys a grass tile (50 gold) a day.
+        // Gold in the treasury buys a grass tile (50 gold) each time the 30-day expansion cooldown
+        // has run out; ten such ticks are run here at once.
         var gold = Get<ItemArtifact>("gold");
         capital.inventory.Add(gold, 500);
+        for (int i = 0; i < 10; i++) capital.TickExpansion(30f);
         Until(host, () => capital.claimedTiles.Count >= 11 && capital.population.Count >= 3, 600, "ten tiles claimed, three members");
 
         // Buildings keep 4.5 to 6.5 units apart, so they need a wide province: the grass around the
@@ -104,6 +106,7 @@ public class NationTests
 
         // Past twenty tiles a claim may go to a pioneer's new province.
         capital.inventory.Add(gold, 1500);
+        for (int i = 0; i < 30 && nation.provinces.Count == 1; i++) capital.TickExpansion(30f);
         Until(host, () => nation.provinces.Count > 1, 900, "a province splits off");
         Assert.Contains($"split from {capital.name} and formed the province of", host.Screen);
         var pioneer = Assert.Single(nation.provinces[1].population);
@@ -185,16 +188,25 @@ public class NationTests
         var capital = Found(gx, gy, "Aland").provinces[0];
         var gold = Get<ItemArtifact>("gold");
 
+        // Each tick here outlasts the 30-day cooldown, which a purchase that fails does not restart.
         capital.inventory.Add(gold, 49999);
-        capital.TickExpansion(1f);
+        capital.TickExpansion(30f);
         Assert.Single(capital.claimedTiles);
         Assert.Equal(49999, capital.inventory.GetCount(gold));
 
         capital.inventory.Add(gold, 1);
-        capital.TickExpansion(1f);
+        capital.TickExpansion(30f);
         Assert.Contains(new Vector3Int(gx + 1, gy, 0), capital.claimedTiles);
         Assert.Equal(2, capital.claimedTiles.Count);
         Assert.Equal(0, capital.inventory.GetCount(gold));
+
+        // After a claim the next one waits out the cooldown, however full the treasury.
+        capital.inventory.Add(gold, 100000);
+        capital.inventory.Add(Get<ItemArtifact>("wood"), 100000);
+        capital.TickExpansion(29f);
+        Assert.Equal(2, capital.claimedTiles.Count);
+        capital.TickExpansion(1f);
+        Assert.Equal(3, capital.claimedTiles.Count);
     }
 
     [Fact]
@@ -228,6 +240,27 @@ public class NationTests
         civ.ProposeIntent(homeless, 10f);
         civ.ProposeIntent(homeless, 10f);
         Assert.Equal(5000, homeless.inventory.GetCount(gold));
+    }
+
+    [Fact]
+    public void AFactoryWorkerCraftsOnlyTheOrdersTheStockPaysFor()
+    {
+        using var host = new Host("World");
+        host.Run("frames 2");
+        var capital = Found(130, 100, "Aland").provinces[0];
+        var factory = InfiniteBox.Instance.Buildings.SpawnBuilding(Get<BuildingArtifact>("stonefactory"), new Vector3Int(134, 100, 0), MapGen.MapBox.instance.tilemap);
+        capital.cityPlanner.buildings.Add(factory);
+        var (wood, axe) = (Get<ItemArtifact>("wood"), Get<ItemArtifact>("axe"));
+        capital.inventory.Add(wood, 5);
+        capital.inventory.Add(axe, 65); // ten short of the planner's 75: two orders, with wood for one
+        capital.itemPlanner.Tick(15f);
+
+        var worker = Member(capital, factory.gameObject.transform.position);
+        var craft = new FactoryWorker();
+        craft.ProposeIntent(worker, 1f);
+        craft.ProposeIntent(worker, 1f);
+        Assert.Equal(66, capital.inventory.GetCount(axe));
+        Assert.Empty(capital.itemPlanner.Orders);
     }
 
     [Fact]

@@ -96,6 +96,7 @@ public class SaveTests
         box = InfiniteBox.Instance;
         var war = Assert.Single(box.Nations.activeWars);
         Assert.Equal("N0 war against N1", war.warName);
+        Assert.Equal(1, war.id); // its own id, not its place in the save
         Assert.Equal(new[] { "N0", "N2" }, war.attackers.Select(n => n.name).OrderBy(n => n));
         Assert.Equal("N1", war.defenders.Single().name);
         Assert.True(war.primaryAttacker.IsAtWarWith(war.primaryDefender));
