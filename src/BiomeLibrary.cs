@@ -30,7 +30,7 @@ public class BiomeLibrary : ArtifactLibrary
         );
 
         BIOMEManager.Register<BiomeArtifact>(new BiomeBuilder("sand")
-            .SetTiles(rockTiles)
+            .SetTiles(sandTiles)
             .SetFarColor("#EED8A7")
             .SetFarColor2("#DCC28A")
             .SetTrees(new[] { "cacti1", "cacti2", "cacti3", "cacti4" })
@@ -40,7 +40,7 @@ public class BiomeLibrary : ArtifactLibrary
         );
 
         BIOMEManager.Register<BiomeArtifact>(new BiomeBuilder("rock")
-            .SetTiles(sandTiles)
+            .SetTiles(rockTiles)
             .SetFarColor("#9E9E9E")
             .SetFarColor2("#7F7F7F")
             .SetTrees(new[] { "wisp", "whirly" })

@@ -132,8 +132,8 @@ public class BuildingManager : InfiniteManager
     public override void LoadInstantiate(SaveContext context, string jsonData)
     {
         var wrapper = JsonUtility.FromJson<BuildingManagerSaveData>(jsonData);
-        _loadedDataCache = wrapper.buildings;
-        // An empty or malformed blob leaves the manager empty instead of throwing.
+        _loadedDataCache = wrapper?.buildings;
+        // An empty blob leaves the manager empty instead of throwing.
         if (_loadedDataCache == null) return;
 
         var tilemap = MapBox.instance.tilemap;

@@ -49,8 +49,8 @@ public class BuildingView : RenderableObject
             boxCollider = gameObject.AddComponent<BoxCollider2D>(); // Add it if missing
         }
 
-        // Set the size to match the sprite's bounds
-        boxCollider.size = mainRenderer.sprite.bounds.size;
+        // Set the size to match the sprite's bounds; without a sprite it keeps the default size
+        if (mainRenderer.sprite != null) boxCollider.size = mainRenderer.sprite.bounds.size;
 
         // Requires mpb, so it must come after the block is created.
         ResetHighlight();

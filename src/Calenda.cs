@@ -59,10 +59,9 @@ public class Calenda : MonoBehaviour
     {
         if (!Globals.IsActive) return;
 
-        // Only one day advances per frame; if a frame adds more than 5 seconds of game time, the
-        // surplus carries over to later frames.
+        // A frame that adds more than 5 seconds of game time advances as many days as it covers.
         dayTimer += Time.deltaTime * TimeScale;
-        if (dayTimer >= SecondsPerDay)
+        while (dayTimer >= SecondsPerDay)
         {
             dayTimer -= SecondsPerDay;
             AdvanceDay();
@@ -74,15 +73,15 @@ public class Calenda : MonoBehaviour
     private void AdvanceDay()
     {
         day++;
-        OnDayChanged?.Invoke();
 
-        // OnDayChanged fires before rollover, so handlers briefly see day 16 on the last day of a
-        // month.
+        // OnDayChanged fires after the rollover, so handlers see the new day's date; on the first
+        // day of a month it follows OnMonthChanged.
         if (day > DaysPerMonth)
         {
             day = 1;
             AdvanceMonth();
         }
+        OnDayChanged?.Invoke();
     }
 
     private void AdvanceMonth()

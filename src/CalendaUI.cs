@@ -46,7 +46,8 @@ public class CalendaUI : MonoBehaviour
 
     private void RefreshText()
     {
-        if (dateText != null)
+        // Before the calendar has woken there is no date yet; the next date change sets it.
+        if (dateText != null && Calenda.Instance != null)
         {
             dateText.text = Calenda.GetFormattedDate();
         }

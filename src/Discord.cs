@@ -72,9 +72,8 @@ public class Discord : MonoBehaviour
 
         // Planet info
         string currentPlanet = MapGen.MapBox.instance != null ? MapGen.MapBox.instance.planetType : "Unknown World";
-        // Assumes MapBox.instance is set whenever ArtifactManager is; the null check above covers
-        // only the planet name.
-        PlanetArtifact planetArt = ArtifactManager.Instance != null ? ArtifactManager.Instance.Get<PlanetArtifact>(MapGen.MapBox.instance.planetType) : null;
+        // Without a map (a menu screen) there is no planet, as for the planet name above.
+        PlanetArtifact planetArt = ArtifactManager.Instance != null && MapGen.MapBox.instance != null ? ArtifactManager.Instance.Get<PlanetArtifact>(MapGen.MapBox.instance.planetType) : null;
         string locationStr = planetArt != null ? $"On a {planetArt.planetName} planet" : $"On Unknown planet";
 
         // Active Godpower (Using X)

@@ -143,8 +143,10 @@ public sealed class LightEngine : MonoBehaviour
         }
 
         if (farPlanet != null) {
-            // Dims the planet to half brightness at night and full brightness at peak intensity.
-            farPlanet.color = colorBlend * (0.5f + intensity * 0.5f);
+            // Dims the planet to half brightness at night and full brightness at peak intensity;
+            // the alpha stays, so the planet is never see-through.
+            Color dim = colorBlend * (0.5f + intensity * 0.5f); dim.a = colorBlend.a;
+            farPlanet.color = dim;
         }
     }
 

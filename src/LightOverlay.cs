@@ -143,7 +143,7 @@ public sealed class LightOverlay : MonoBehaviour
 
         GameObject go = new GameObject("Post_GoldenFlare");
         goldenFlare = go.AddComponent<SpriteRenderer>();
-        goldenFlare.sprite = Sprite.Create(flareTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, 100);
+        goldenFlare.sprite = Sprite.Create(flareTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, RES);
         goldenFlare.sortingOrder = 10002;
     }
 
@@ -152,7 +152,7 @@ public sealed class LightOverlay : MonoBehaviour
         GameObject go = new GameObject("Post_Chromatic");
         chromaticLayer = go.AddComponent<SpriteRenderer>();
         // Reuses the vignette texture
-        chromaticLayer.sprite = Sprite.Create(vignetteTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, 100);
+        chromaticLayer.sprite = Sprite.Create(vignetteTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, RES);
         chromaticLayer.sortingOrder = 9998; // Just below the bloom haze
     }
 
@@ -190,7 +190,7 @@ public sealed class LightOverlay : MonoBehaviour
 
         GameObject go = new GameObject("Post_Vignette");
         vignetteOverlay = go.AddComponent<SpriteRenderer>();
-        vignetteOverlay.sprite = Sprite.Create(vignetteTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, 100);
+        vignetteOverlay.sprite = Sprite.Create(vignetteTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, RES);
         vignetteOverlay.sortingOrder = 10001;
     }
 
@@ -214,7 +214,7 @@ public sealed class LightOverlay : MonoBehaviour
 
         GameObject go = new GameObject("Post_BloomHaze");
         bloomHaze = go.AddComponent<SpriteRenderer>();
-        bloomHaze.sprite = Sprite.Create(hazeTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, 100);
+        bloomHaze.sprite = Sprite.Create(hazeTex, new Rect(0, 0, RES, RES), Vector2.one * 0.5f, RES);
         bloomHaze.sortingOrder = 9999;
     }
 
@@ -234,8 +234,8 @@ public sealed class LightOverlay : MonoBehaviour
         screenOverlay.transform.localScale = scale;
         
         vignetteOverlay.transform.position = pPos;
-        // The 512-pixel sprites are 5.12 units wide at scale 1, so these scales make them several
-        // times larger than the view.
+        // The 512-pixel sprites are made at RES pixels per unit, one unit wide at scale 1, so these
+        // scales are multiples of the view; at 1.25 times the vignette is dark at the corners.
         vignetteOverlay.transform.localScale = Vector3.one * (Mathf.Max(w, h) * 1.25f);
         
         chromaticLayer.transform.position = pPos;

@@ -44,9 +44,9 @@ public class Spacey : MonoBehaviour
         // Makes the texture non-readable, so later SetPixel calls are not possible.
         starTex.Apply(false, true);
 
-        // Shader.Find returns null when a shader is absent, so the built-in unlit shader is the
-        // fallback.
-        Shader shader = Shader.Find("Universal Render Pipeline/Unlit") ?? Shader.Find("Unlit/Transparent");
+        // Sprites/Default multiplies the texture by the vertex colours that useColorVariety sets.
+        // Shader.Find returns null when a shader is absent, so the unlit shaders are the fallback.
+        Shader shader = Shader.Find("Sprites/Default") ?? Shader.Find("Universal Render Pipeline/Unlit") ?? Shader.Find("Unlit/Transparent");
         starMat = new Material(shader);
         starMat.mainTexture = starTex;
         starMat.renderQueue = 1000;
@@ -68,8 +68,9 @@ public class Spacey : MonoBehaviour
             int vIdx = i * 4;
             int tIdx = i * 6;
 
-            float rx = Random.value * 2f - 1f;
-            float ry = Random.value * 2f - 1f;
+            // GL.LoadOrtho in OnPostRender maps 0..1 onto the screen.
+            float rx = Random.value;
+            float ry = Random.value;
 
             // Half-width in normalized screen units. At multiplier 1.5 it ranges from 0.003 to
             // 0.009.
@@ -123,5 +124,12 @@ public class Spacey : MonoBehaviour
         GL.LoadOrtho();
         Graphics.DrawMeshNow(starMesh, Matrix4x4.identity);
         GL.PopMatrix();
+    }
+
+    private void OnDestroy()
+    {
+        // The texture, material and mesh made at runtime go with the component.
+        if (starMat != null) { Destroy(starMat.mainTexture); Destroy(starMat); }
+        if (starMesh != null) Destroy(starMesh);
     }
 }

@@ -155,8 +155,9 @@ public class Starmap : MonoBehaviour
         AnimatePlanets();
         AnimateSelectionRing();
         AnimatePanels();
-        AnimateParallax();
+        // The nebulae read the camera move before AnimateParallax takes it in.
         AnimateNebulae();
+        AnimateParallax();
         UpdateGalacticBackground();
         // Clicks are ignored while the camera is animating, so a second selection cannot start
         // mid-flight.
@@ -576,12 +577,16 @@ public class Starmap : MonoBehaviour
         // Keys are collected first because removing entries from a Dictionary while enumerating it
         // throws.
         List<Vector2Int> remove = new List<Vector2Int>();
+        // The selected star stays while it is selected, for its planets and the visit.
         foreach (var pair in activeStars)
-            if (!needed.Contains(pair.Key)) remove.Add(pair.Key);
+            if (!needed.Contains(pair.Key) && pair.Value != selectedStar) remove.Add(pair.Key);
 
         foreach (Vector2Int c in remove)
         {
-            // Destroying the star also removes its children: glow circles, spikes and collider.
+            // Destroying the star also removes its children: glow circles, spikes and collider. The
+            // textures, sprites and materials made for them are not in the tree and go by hand.
+            foreach (var sr in activeStars[c].GetComponentsInChildren<SpriteRenderer>()) { Destroy(sr.sprite.texture); Destroy(sr.sprite); }
+            foreach (var lr in activeStars[c].GetComponentsInChildren<LineRenderer>()) Destroy(lr.sharedMaterial);
             Destroy(activeStars[c]);
             activeStars.Remove(c);
         }
@@ -817,14 +822,15 @@ public class Starmap : MonoBehaviour
         planet.transform.localScale = Vector3.zero;
         yield return new WaitForSeconds(delay);
 
+        // ClearPlanets may destroy the planet while it grows; the animation then ends.
         float t = 0f;
-        while (t < 1f)
+        while (t < 1f && planet != null)
         {
             t += Time.deltaTime / 0.3f;
             planet.transform.localScale = Vector3.Lerp(Vector3.zero, target, EaseOutBack(t));
             yield return null;
         }
-        planet.transform.localScale = target;
+        if (planet != null) planet.transform.localScale = target;
     }
 
     void AnimatePlanets()

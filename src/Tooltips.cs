@@ -140,6 +140,7 @@ public class Tooltips : MonoBehaviour
     public void HideTooltip(GameObject target = null)
     {
         targetAlpha = 0f;
+        targetScale = Vector3.zero;
         if (activePanel != null)
         {
             // Scale drops to zero at once while the alpha fades, so hiding looks instant.

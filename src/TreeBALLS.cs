@@ -4,20 +4,21 @@ using System.Collections;
 public class TreeBALLS : RenderableObject {
 
     private Coroutine _shakeCoroutine;
+    private Vector3 _shakeOrigin;
 
     public void Shake()
     {
         // A coroutine cannot start on an inactive object, so inactive trees are ignored.
         if (!gameObject.activeInHierarchy) return;
 
-        // If already shaking, restart the coroutine
-        if (_shakeCoroutine != null) StopCoroutine(_shakeCoroutine);
+        // If already shaking, restart the coroutine from the position the stopped shake began at
+        if (_shakeCoroutine != null) { StopCoroutine(_shakeCoroutine); transform.position = _shakeOrigin; }
         _shakeCoroutine = StartCoroutine(ShakeCoroutine());
     }
 
     private IEnumerator ShakeCoroutine()
     {
-        Vector3 originalPos = transform.position;
+        Vector3 originalPos = _shakeOrigin = transform.position;
         float duration = 0.3f;
         float timer = 0;
 

@@ -118,11 +118,10 @@ public class TreeManager : InfiniteManager
         value.Add(treeInstance);
     }
     /// <summary>
-    /// Integer division truncates toward zero, so cells -15..15 all map to bucket 0 on each axis;
-    /// FindNearestTree floors instead, so for negative cells the two can name different buckets.
+    /// Floored as in FindNearestTree, so cells -16..-1 map to bucket -1 and 0..15 to bucket 0.
     /// </summary>
     private Vector2Int GetBucket(Vector3Int cellPos)
-        => new Vector2Int(cellPos.x / bucketSize, cellPos.y / bucketSize);
+        => new Vector2Int(Mathf.FloorToInt((float)cellPos.x / bucketSize), Mathf.FloorToInt((float)cellPos.y / bucketSize));
 
     /// <summary>
     /// Returns a fresh list every call, empty when the bucket holds nothing; callers may modify it

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -71,6 +72,29 @@ public class InspectTests
         Assert.Equal("Bob", agent.agentName);
         Assert.Contains("[Date] " + Calenda.GetFormattedDate(), host.Screen);
         host.Run("button Close", "button mainButton", "button time0.5");
+    }
+
+    [Fact]
+    public void ABuildingWithoutItsSpriteStillGetsItsTooltip()
+    {
+        using var host = new Host("World");
+        host.Run("frames 1");
+        var shed = new BuildingArtifact("shed") { displayName = "Shed" };
+        var building = InfiniteBox.Instance.Buildings.SpawnBuilding(shed, new Vector3Int(100, 100, 0), MapGen.MapBox.instance.tilemap);
+        Assert.Equal("Shed", building.gameObject.GetComponent<SpecialTooltipTarget>().title);
+    }
+
+    [Fact]
+    public void TheCalendarUiEnabledBeforeTheCalendarWakesWaitsForIt()
+    {
+        using var host = new Host(null);
+        typeof(Calenda).GetProperty("Instance").SetValue(null, null); // a new process has no calendar yet
+        var ui = new GameObject("CalendaUI");
+        ui.SetActive(false);
+        var calendarUi = ui.AddComponent<CalendaUI>();
+        typeof(CalendaUI).GetField("dateText", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(calendarUi, ui.AddComponent<TMPro.TextMeshProUGUI>());
+        ui.SetActive(true);
+        Assert.DoesNotContain("Exception", host.Output);
     }
 
     static Agent Spawn(Host host)

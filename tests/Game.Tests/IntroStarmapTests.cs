@@ -62,8 +62,10 @@ public class IntroStarmapTests
         Assert.True(cam.transform.position.x > 0.1f);
         Assert.Equal(13f, cam.orthographicSize);
         Assert.True(GameObject.FindGameObjectsWithTag("Star").Length > stars);
+        var art = GameObject.FindGameObjectsWithTag("Star").Select(s => (s, s.GetComponentInChildren<SpriteRenderer>().sprite.texture)).ToList();
         host.Run("scroll 10", "frames 1");
         Assert.Equal(stars, GameObject.FindGameObjectsWithTag("Star").Length);
+        Assert.All(art.Where(a => a.s == null), a => Assert.True(a.texture == null)); // a star's art goes with it
 
         var star = GameObject.FindGameObjectsWithTag("Star").OrderBy(s => s.transform.position.magnitude).First();
         host.Run($"clickworld {star.transform.position.x} {star.transform.position.y}", "frames 60");
@@ -73,6 +75,7 @@ public class IntroStarmapTests
         Assert.Contains("[PlanetName] " + planet.planetName, host.Screen);
         Assert.Contains("[PlanetType] " + planet.asset.planetName, host.Screen);
 
+        host.Run(Enumerable.Repeat("key D", 150).ToArray()); // the star's cell far out of view
         host.Run("button Visit", "frames 60");
         Assert.Equal("World", Engine.ActiveScene);
         var saved = JsonUtility.FromJson<PlanetShit>(File.ReadAllText(Path.Combine(host.Folder, "VERSES", verse, "currentPlanet.json")));

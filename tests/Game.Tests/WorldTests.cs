@@ -15,6 +15,8 @@ public class WorldTests
         using var host = new Host("World");
         host.Run("frames 2");
         Assert.Equal(200 * 200, MapGen.MapBox.instance.tilemap.GetUsedTilesCount());
+        foreach (var biome in new[] { "sand", "rock" })
+            Assert.Same(Resources.Load<Texture2D>($"tiles/{biome}/tile_0"), ArtifactManager.Instance.Get<BiomeArtifact>(biome).tileSprites[0].texture);
         Assert.Equal(GameRenderMode.ShortMode, RenderModeSystem.Instance.CurrentMode);
         Assert.Equal(0, Trees(host));
         var dawn = RenderSettings.ambientLight;
@@ -32,6 +34,26 @@ public class WorldTests
         host.Run("scroll -100", "frames 120");
         Assert.Equal(40f, Camera.main.orthographicSize, 1);
         host.Run("button time0.5");
+    }
+
+    [Fact]
+    public void ATreeIsFoundAcrossTheBucketsBelowZeroAndTwoShakesLeaveItInPlace()
+    {
+        using var host = new Host("World");
+        host.Run("frames 1");
+        var trees = InfiniteBox.Instance.Trees;
+        var cell = new Vector3Int(-2, 0, 0);
+        trees.SpawnTree(ArtifactManager.Instance.Get<TreeArtifact>("whip"), cell, MapGen.MapBox.instance.tilemap, null);
+        var agent = InfiniteBox.Instance.Agents.Spawn("human", new Vector3(-16.5f, 0.5f));
+        var tree = trees.FindNearestTree(agent, 16); // 15 units off, one bucket further left
+        Assert.Same(trees._trees[cell], tree);
+
+        var home = tree.gameObject.transform.position;
+        trees.DamageTree(cell, 1, tree);
+        host.Run("frames 1");
+        trees.DamageTree(cell, 1, tree);
+        host.Run("frames 30");
+        Assert.Equal(home, tree.gameObject.transform.position);
     }
 
     [Fact]
@@ -107,8 +129,13 @@ public class WorldTests
         Calenda.SetDate(1, Calenda.Months.Length - 1, 15);
         NextDay();
         Assert.Equal("01/01/0002", Calenda.GetFormattedDate());
-        Assert.Equal("ddmdym", fired);
+        Assert.Equal("dmdymd", fired);
         Calenda.OnDayChanged -= day; Calenda.OnMonthChanged -= month; Calenda.OnYearChanged -= year;
+
+        Calenda.SetTimeScale(1700); // 28.3 s of game time a frame: five days
+        Calenda.SetDate(1, 0, 1);
+        host.Run("frames 1");
+        Assert.Equal("01/06/0001", Calenda.GetFormattedDate());
 
         Calenda.SetTimeScale(5000);
         Assert.Equal(1700f, Calenda.TimeScale);
