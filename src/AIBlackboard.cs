@@ -10,7 +10,8 @@ public class AIBlackboard : ISerializationCallbackReceiver
     Dictionary<string, object> data = new();
 
     // JsonUtility writes no dictionary, so a save carries the plain values in parallel lists, keys
-    // beside values, one pair a type; references to agents, buildings and intents are not saved.
+    // beside values, one pair a type, and a building by its cell; references to agents and intents
+    // are not saved.
     [SerializeField] List<string> boolKeys = new(), intKeys = new(), floatKeys = new(), stringKeys = new(), vectorKeys = new(), cellKeys = new();
     [SerializeField] List<bool> bools = new();
     [SerializeField] List<int> ints = new();
@@ -18,17 +19,39 @@ public class AIBlackboard : ISerializationCallbackReceiver
     [SerializeField] List<string> strings = new();
     [SerializeField] List<Vector3> vectors = new();
     [SerializeField] List<Vector3Int> cells = new();
+    [SerializeField] List<string> buildingKeys = new();
+    [SerializeField] List<Vector3Int> buildingCells = new();
 
     public void OnBeforeSerialize()
     {
         Take(boolKeys, bools); Take(intKeys, ints); Take(floatKeys, floats);
         Take(stringKeys, strings); Take(vectorKeys, vectors); Take(cellKeys, cells);
+        buildingKeys.Clear();
+        buildingCells.Clear();
+        foreach (var entry in data)
+        {
+            if (entry.Value is BuildingInstance building)
+            {
+                buildingKeys.Add(entry.Key);
+                buildingCells.Add(building.CellPosition);
+            }
+        }
     }
 
     public void OnAfterDeserialize()
     {
         Put(boolKeys, bools); Put(intKeys, ints); Put(floatKeys, floats);
         Put(stringKeys, strings); Put(vectorKeys, vectors); Put(cellKeys, cells);
+    }
+
+    /// <summary>
+    /// Links the saved buildings back by their cells, once a load has placed the buildings.
+    /// </summary>
+    public void ResolveBuildings()
+    {
+        for (int i = 0; i < buildingKeys.Count; i++)
+            if (InfiniteBox.Instance.Buildings.TryGetBuilding(buildingCells[i], out var building))
+                data[buildingKeys[i]] = building;
     }
 
     void Take<T>(List<string> keys, List<T> values)

@@ -180,6 +180,7 @@ public class AgentManager : InfiniteManager
                 // construction.
                 if (prov != null)
                     agent.province = prov;
+                agent.blackboard.ResolveBuildings();
             }
         }
         _loadedDataCache = null;

@@ -353,6 +353,7 @@ public class NationManager : InfiniteManager
                 ps.claimedTiles = new List<Vector3Int>(prov.claimedTiles);
                 ps.populationAgentRefIds = new List<int>();
                 ps.inventory = new List<InventoryItemSaveData>();
+                ps.buildingCells = prov.cityPlanner.buildings.Append(prov.campfire).Where(b => b != null).Select(b => b.CellPosition).ToList();
                 
                 foreach (Agent agent in prov.population) {
                     int agentRef = context.GetOrAssignId(agent);
@@ -497,6 +498,15 @@ public class NationManager : InfiniteManager
                         if (item != null) {
                             p.inventory.Add(item, itemSaveData.amount);
                         }
+                    }
+                }
+
+                // The buildings were placed by their own manager; the campfire is the province's.
+                if (pData.buildingCells != null) {
+                    foreach (var cell in pData.buildingCells) {
+                        if (!InfiniteBox.Instance.Buildings.TryGetBuilding(cell, out var building)) continue;
+                        if (building.Artifact.id == "campfire") p.campfire = building;
+                        else p.cityPlanner.buildings.Add(building);
                     }
                 }
             }

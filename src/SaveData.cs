@@ -86,6 +86,7 @@ public class ProvinceSaveData
     public List<Vector3Int> claimedTiles;
     public List<int> populationAgentRefIds;
     public List<InventoryItemSaveData> inventory;
+    public List<Vector3Int> buildingCells; // the campfire and the planner's buildings
 }
 
 [Serializable]

@@ -11,10 +11,10 @@ public class SaveTests
     static string World()
     {
         var box = InfiniteBox.Instance;
-        var lines = box.Agents.GetAllAgents().Select(a => $"{a.Artifact.id} {a.species?.Artifact.id} {a.position} {a.currentHealth} {a.IsBaby} {a.IsEgg} {a.province?.name}").ToList();
+        var lines = box.Agents.GetAllAgents().Select(a => $"{a.Artifact.id} {a.species?.Artifact.id} {a.position} {a.currentHealth} {a.IsBaby} {a.IsEgg} {a.province?.name} {(a.blackboard.TryGet("home", out BuildingInstance home) ? home.CellPosition : null)}").ToList();
         foreach (var n in box.Nations.nations)
             lines.Add($"{n.id} {n.name} {n.color} {n.leader.position} " + string.Join(", ", n.provinces.Select(p =>
-                $"{p.id} {p.name} {string.Join(";", p.claimedTiles)} {p.population.Count} {string.Join(";", p.inventory.GetAllItems().Select(s => s.Artifact.id + s.amount))}")));
+                $"{p.id} {p.name} {string.Join(";", p.claimedTiles)} {p.population.Count} {string.Join(";", p.inventory.GetAllItems().Select(s => s.Artifact.id + s.amount))} {p.campfire?.CellPosition} {string.Join(";", p.cityPlanner.buildings.Select(b => b.CellPosition))}")));
         lines.AddRange(box.Nations.activeWars.Select(w => $"{w.warName}: {string.Join(",", w.attackers.Select(n => n.name))} / {string.Join(",", w.defenders.Select(n => n.name))}"));
         lines.AddRange(Object.FindObjectsOfType<BuildingView>().Select(b => b.name + b.transform.position));
         lines.AddRange(box.Trees._trees.Values.Select(t => $"{t.Artifact.id} {t.CellPosition} {t.health} {t.currentChopper?.position}"));
@@ -47,6 +47,9 @@ public class SaveTests
         var wood = ArtifactManager.Instance.Get<ItemArtifact>("wood");
         ResourceDropSpawner.Spawn(wood, new Vector3(97, 97));
         humania.provinces[0].inventory.Add(wood, 7);
+        var hut = box.Buildings.SpawnBuilding(ArtifactManager.Instance.Get<BuildingArtifact>("hut"), new Vector3Int(101, 103, 0), MapGen.MapBox.instance.tilemap);
+        humania.provinces[0].cityPlanner.buildings.Add(hut);
+        human.blackboard.Set("home", hut);
         var tree = box.Trees._trees.Values.First();
         tree.health = 3;
         tree.currentChopper = human;
