@@ -26,16 +26,7 @@ public class AIBlackboard : ISerializationCallbackReceiver
     {
         Take(boolKeys, bools); Take(intKeys, ints); Take(floatKeys, floats);
         Take(stringKeys, strings); Take(vectorKeys, vectors); Take(cellKeys, cells);
-        buildingKeys.Clear();
-        buildingCells.Clear();
-        foreach (var entry in data)
-        {
-            if (entry.Value is BuildingInstance building)
-            {
-                buildingKeys.Add(entry.Key);
-                buildingCells.Add(building.CellPosition);
-            }
-        }
+        Take<BuildingInstance, Vector3Int>(buildingKeys, buildingCells, building => building.CellPosition);
     }
 
     public void OnAfterDeserialize()
@@ -54,7 +45,9 @@ public class AIBlackboard : ISerializationCallbackReceiver
                 data[buildingKeys[i]] = building;
     }
 
-    void Take<T>(List<string> keys, List<T> values)
+    void Take<T>(List<string> keys, List<T> values) => Take<T, T>(keys, values, value => value);
+
+    void Take<T, TSaved>(List<string> keys, List<TSaved> values, System.Func<T, TSaved> save)
     {
         keys.Clear();
         values.Clear();
@@ -63,7 +56,7 @@ public class AIBlackboard : ISerializationCallbackReceiver
             if (entry.Value is T value)
             {
                 keys.Add(entry.Key);
-                values.Add(value);
+                values.Add(save(value));
             }
         }
     }
