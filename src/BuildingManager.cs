@@ -28,11 +28,11 @@ public class BuildingManager : InfiniteManager
     {
         // Prefers "BuildingsParent" and falls back to "Buildings"; if neither exists, spawned
         // buildings stay unparented.
-        var balls = GameObject.Find("BuildingsParent") ?? GameObject.Find("Buildings");
-        if (balls != null) this.balls = balls.transform;
+        var buildingsParent = GameObject.Find("BuildingsParent") ?? GameObject.Find("Buildings");
+        if (buildingsParent != null) this.buildingsParent = buildingsParent.transform;
     }
 
-    public Transform balls;
+    public Transform buildingsParent;
     // ─── Core API ────────────────────────────────────────────────────────────
 
     /// <summary>
@@ -44,7 +44,7 @@ public class BuildingManager : InfiniteManager
         // the null result.
         if (_buildings.ContainsKey(cellPos)) return null;
 
-        if (parent == null) parent = this.balls;
+        if (parent == null) parent = this.buildingsParent;
 
         Vector3 worldPos = tilemap.GetCellCenterWorld(cellPos);
         // The sprite may be null when the asset is missing; the building is still created and
@@ -143,7 +143,7 @@ public class BuildingManager : InfiniteManager
             // Buildings whose artifact no longer exists are silently dropped from the loaded
             // world.
             if (artifact == null) continue;
-            var instance = SpawnBuilding(artifact, bData.cellPos, tilemap, this.balls);
+            var instance = SpawnBuilding(artifact, bData.cellPos, tilemap, this.buildingsParent);
             if (instance != null)
                 context.RegisterLoadedObject(context.GetOrAssignId(instance), (object)instance);
         }
