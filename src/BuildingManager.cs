@@ -145,7 +145,7 @@ public class BuildingManager : InfiniteManager
             if (artifact == null) continue;
             var instance = SpawnBuilding(artifact, bData.cellPos, tilemap, this.buildingsParent);
             if (instance != null)
-                context.RegisterLoadedObject(context.GetOrAssignId(instance), (object)instance);
+                context.RegisterLoadedObject(context.GetOrAssignId(instance), instance);
         }
     }
 
