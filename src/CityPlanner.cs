@@ -238,7 +238,7 @@ public sealed class CityPlanner
                     ? 6.5f
                     : BASE_SPACING;
 
-            Vector3 pos = FindShittyPosition(ringRadius, spacing);
+            Vector3 pos = FindBuildingPosition(ringRadius, spacing);
 
             constructionOrders.Add(new ConstructionOrder
             {
@@ -276,7 +276,7 @@ public sealed class CityPlanner
             float spacing =
                 BASE_SPACING;
 
-            Vector3 pos = FindShittyPosition(ringRadius, spacing);
+            Vector3 pos = FindBuildingPosition(ringRadius, spacing);
 
             constructionOrders.Add(new ConstructionOrder
             {
@@ -346,7 +346,7 @@ public sealed class CityPlanner
         return true;
     }
 
-    Vector3 FindShittyPosition(float ringRadius, float spacing)
+    Vector3 FindBuildingPosition(float ringRadius, float spacing)
     {
         var tilemap = MapGen.MapBox.instance.tilemap; // render tilemap (pretty)
         var nation = NationGrid.Instance.nationTilemap; // logical tilemap
