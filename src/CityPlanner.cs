@@ -273,10 +273,7 @@ public sealed class CityPlanner
         {
             BuildingArtifact building = availableBuildings[i];
 
-            float spacing =
-                BASE_SPACING;
-
-            Vector3 pos = FindBuildingPosition(ringRadius, spacing);
+            Vector3 pos = FindBuildingPosition(ringRadius, BASE_SPACING);
 
             constructionOrders.Add(new ConstructionOrder
             {
