@@ -18,7 +18,7 @@ public class NationManager : InfiniteManager
     {
         Calenda.OnDayChanged += TickAllProvincesExpansion;
 
-        Calenda.OnMonthChanged += NepotismNegativeSouths;
+        Calenda.OnMonthChanged += TickPlannersAndAI;
 
         Calenda.OnMonthChanged += CollectTaxesCallback;
     }
@@ -27,7 +27,7 @@ public class NationManager : InfiniteManager
     {
         Calenda.OnDayChanged -= TickAllProvincesExpansion;
 
-        Calenda.OnMonthChanged -= NepotismNegativeSouths;
+        Calenda.OnMonthChanged -= TickPlannersAndAI;
 
         Calenda.OnMonthChanged -= CollectTaxesCallback;
     }
@@ -135,7 +135,7 @@ public class NationManager : InfiniteManager
         }
     }
 
-    private void NepotismNegativeSouths()
+    private void TickPlannersAndAI()
     {
         for (int n = 0; n < nations.Count; n++) {
             var nation = nations[n];
