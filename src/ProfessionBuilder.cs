@@ -14,8 +14,8 @@ public class ProfessionBuilder : ArtifactBuilder<ProfessionBuilder,ProfessionArt
 	/// <summary>
 	/// Flags are stored as given; their limits are enforced elsewhere.
 	/// </summary>
-	public ProfessionBuilder OnlyOneCanHaveThis(bool ass) { instance.onlyOneAllowed = ass; return this; }
-	public ProfessionBuilder AllowedInPool(bool ass) { instance.poolAllowed = ass; return this; }
+	public ProfessionBuilder OnlyOneCanHaveThis(bool value) { instance.onlyOneAllowed = value; return this; }
+	public ProfessionBuilder AllowedInPool(bool value) { instance.poolAllowed = value; return this; }
 	/// <summary>
 	/// Behaviors append in call order without duplicate checks.
 	/// </summary>

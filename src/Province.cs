@@ -46,14 +46,14 @@ public class Province
         expansionTimer = Random.Range(0f, EXPANSION_COOLDOWN);
     }
 
-    public void addAgent(Agent bitch)
+    public void addAgent(Agent agent)
     {
-        population.Add(bitch);
+        population.Add(agent);
     }
 
-    public void removeAgent(Agent bitch)
+    public void removeAgent(Agent agent)
     {
-        population.Remove(bitch);
+        population.Remove(agent);
     }
 
     /// <summary>
