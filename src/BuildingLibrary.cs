@@ -9,11 +9,11 @@ public class BuildingLibrary : ArtifactLibrary
 
     public override void Register()
     {
-        var BuiManager = ArtifactManager.Instance;
+        var artifactManager = ArtifactManager.Instance;
 
         // The campfire cannot be built by agents and has no era or category. Its wood cost is 0,
         // and its 500 health is much higher than other buildings.
-        BuiManager.Register<BuildingArtifact>(new BuildingBuilder("campfire")
+        artifactManager.Register<BuildingArtifact>(new BuildingBuilder("campfire")
             .SetName("Campfire")
             .SetDescription("A small fire that serves as the core of a province/nation.")
             .AddResourceToBuild("wood", 0)
@@ -23,7 +23,7 @@ public class BuildingLibrary : ArtifactLibrary
             .Build());
 
         // This is a home building from the stone era that needs 30 wood.
-        BuiManager.Register<BuildingArtifact>(new BuildingBuilder("hut")
+        artifactManager.Register<BuildingArtifact>(new BuildingBuilder("hut")
             .SetName("Hut")
             .SetDescription("A small shelter for people to sleep in.")
             .AddResourceToBuild("wood", 30)
@@ -36,7 +36,7 @@ public class BuildingLibrary : ArtifactLibrary
 
         // This is a production building from the stone era. It costs only 15 wood, half the cost
         // of a hut.
-        BuiManager.Register<BuildingArtifact>(new BuildingBuilder("stonefactory")
+        artifactManager.Register<BuildingArtifact>(new BuildingBuilder("stonefactory")
             .SetName("Factory")
             .SetDescription("A building that builds cool things.")
             .AddResourceToBuild("wood", 15)
