@@ -223,8 +223,7 @@ public class Province
         // position, since the two tilemaps can differ.
         Vector3Int mapBoxCell = MapGen.MapBox.instance.tilemap.WorldToCell(worldPos);
 
-        BuildingInstance found;
-        if (InfiniteBox.Instance.Buildings.TryGetBuilding(mapBoxCell, out found))
+        if (InfiniteBox.Instance.Buildings.TryGetBuilding(mapBoxCell, out _))
         {
             Debug.LogWarning($"Cannot place campfire at MapBox cell {mapBoxCell}, tile already occupied.");
             return;
@@ -261,8 +260,7 @@ public class Province
                     if (Mathf.Abs(dx) != radius && Mathf.Abs(dy) != radius) continue;
                     Vector3Int checkCell = originCell + new Vector3Int(dx, dy, 0);
 
-                    BuildingInstance found;
-                    if (!InfiniteBox.Instance.Buildings.TryGetBuilding(checkCell, out found))
+                    if (!InfiniteBox.Instance.Buildings.TryGetBuilding(checkCell, out _))
                     {
                         return MapGen.MapBox.instance.tilemap.GetCellCenterWorld(checkCell);
                     }
