@@ -11,7 +11,7 @@ public class AIController
     /// An owned list; AddBehaviors and RemoveBehavior change only this copy.
     /// </summary>
     readonly List<AIBehavior> _behaviors; // Owned copy, no alloc in Tick
-    const float RandomFagent = 0f;
+    const float TieBreakJitter = 0f;
 
     public AIController(Agent agent, List<AIBehavior> behaviors)
     {
@@ -28,9 +28,9 @@ public class AIController
             _behaviors.Add(b.Copy());
     }
 
-    public void RemoveBehavior(AIBehavior shit)
+    public void RemoveBehavior(AIBehavior behavior)
     {
-        _behaviors.Remove(_behaviors.Find(b => b.original == shit));
+        _behaviors.Remove(_behaviors.Find(b => b.original == behavior));
     }
 
     public void Tick(float deltaTime)
@@ -38,8 +38,8 @@ public class AIController
         // A sleeping agent with a stored Sleep intent skips all evaluation, so no behaviour can
         // interrupt sleep from here.
         if (_agent.sleeping &&
-            _agent.blackboard.TryGet("intent", out AIIntent ist) &&
-            ist.type == AIIntentType.Sleep)
+            _agent.blackboard.TryGet("intent", out AIIntent stored) &&
+            stored.type == AIIntentType.Sleep)
             return;
 
         if (_agent.blackboard.TryGet("intent", out AIIntent currentIntent))
@@ -85,7 +85,7 @@ public class AIController
             if (intent == null) continue;
 
             // Tie-break jitter (no rand spam)
-            float j = UnityEngine.Random.Range(0f, RandomFagent);
+            float j = UnityEngine.Random.Range(0f, TieBreakJitter);
             float score1 = intent.Value.priority + j;
 
             // Mutate a copy, not the boxed intent
