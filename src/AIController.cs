@@ -65,7 +65,7 @@ public class AIController
             if (coreIntent.HasValue)
             {
                 // Tie-break jitter (small, no rand spam)
-                float jitter = UnityEngine.Random.Range(0f, 0f);
+                float jitter = UnityEngine.Random.Range(0f, TieBreakJitter);
                 float score = coreIntent.Value.priority + jitter;
                 bestScore = score;
                 // The core intent gets no sourceBehavior, so the DebugMenu check above never drops
