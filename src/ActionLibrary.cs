@@ -21,7 +21,7 @@ public static class ActionLibrary
         Application.Quit();
     }
 
-    public static void OpenFuckingDiscord()
+    public static void OpenDiscord()
     {
         Application.OpenURL("https://discord.example/invite");
     }

@@ -110,7 +110,7 @@ public class ButtonLibrary : ArtifactLibrary
             .SetTab("main")
             .SetIcon(Resources.Load<Sprite>("ui/buttonz/discowd"))
             .SetType(CoolButton.ButtonType.Click)
-            .SetFunction(ActionLibrary.OpenFuckingDiscord)
+            .SetFunction(ActionLibrary.OpenDiscord)
             .Build());
 
         //Sets the tab of this button to "main", meaning it will appear in the main tab in the top right menu,
