@@ -4,22 +4,22 @@ using UnityEngine;
 
 public class IllnessEffects
 {
-    private static Stats GetNecrosisShit()
+    private static Stats GetNecrosisStats()
     {
-        Stats valDudes = new Stats();
-        valDudes.Set("speed", -2.5f);
-        valDudes.Set("attack_damage", -10);
-        return valDudes;
+        Stats stats = new Stats();
+        stats.Set("speed", -2.5f);
+        stats.Set("attack_damage", -10);
+        return stats;
     }
     public static void NecrosisBegin(Agent agent)
     {
 
-        agent.stats.Add(GetNecrosisShit());
+        agent.stats.Add(GetNecrosisStats());
     }
 
     public static void NecrosisEnd(Agent agent)
     {
-        agent.stats.Subtract(GetNecrosisShit());
+        agent.stats.Subtract(GetNecrosisStats());
         Debug.Log($"{agent.agentName} has recovered from the Necrotic Plague.");
     }
 
