@@ -53,7 +53,7 @@ public class Agent
 
     public Gender gender;
 
-    public SizeArtifact sizy;
+    public SizeArtifact size;
 
     public Species species;
 

@@ -361,7 +361,7 @@ public class AgentManager : InfiniteManager
         Gender gender = (Gender)(Random.value > 0.5f ? 0 : 1);
         Agent agent   = new Agent(artifact, pos, gender, isBaby, isEgg)
         {
-            sizy = sizeArtifact
+            size = sizeArtifact
         };
         if (isBaby)
         {

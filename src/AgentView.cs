@@ -66,7 +66,7 @@ public class AgentView : MonoBehaviour
         ResetHighlight();
 
         // 5. Initial State
-        float sizeMultiplier = agent.IsEgg ? agent.sizy.babySize : agent.IsBaby ? agent.sizy.babySize : agent.sizy.adultSize;
+        float sizeMultiplier = agent.IsEgg ? agent.size.babySize : agent.IsBaby ? agent.size.babySize : agent.size.adultSize;
         transform.localScale = new Vector3(sizeMultiplier, sizeMultiplier, 1f);
         
         // Tooltip Setup
@@ -220,9 +220,9 @@ public class AgentView : MonoBehaviour
         
         // Ensure local scale matches artifact data if not flipping/sleeping
 		if (flipRoutine == null && recoilRoutine == null && sleepRoutine == null) {
-			float size = agent.IsEgg ? agent.sizy.babySize :
-						 agent.IsBaby ? agent.sizy.babySize : 
-						 agent.sizy.adultSize;
+			float size = agent.IsEgg ? agent.size.babySize :
+						 agent.IsBaby ? agent.size.babySize : 
+						 agent.size.adultSize;
 			
 			// Both axes are scaled by size, and x also by facing and this sign; FlipAnimation uses
 			// the same sign so the end scales agree.
@@ -281,7 +281,7 @@ public class AgentView : MonoBehaviour
         float duration = 0.15f;
         float t = 0f;
 
-        float size = agent.IsBaby ? agent.sizy.babySize : agent.sizy.adultSize;
+        float size = agent.IsBaby ? agent.size.babySize : agent.size.adultSize;
 		
 		int vertical = -1; // set to +- 1
 			
@@ -338,7 +338,7 @@ public class AgentView : MonoBehaviour
     /// </summary>
     private IEnumerator SleepAnimation()
     {
-        float size = agent.IsBaby ? agent.sizy.babySize : agent.sizy.adultSize;
+        float size = agent.IsBaby ? agent.size.babySize : agent.size.adultSize;
         // Keeps the current facing sign so waking restores the same direction.
         Vector3 originalScale = new Vector3(Mathf.Sign(transform.localScale.x) * size, size, 1f);
         Quaternion originalRot = Quaternion.identity;
@@ -465,7 +465,7 @@ public class AgentView : MonoBehaviour
         Vector3 start = Vector3.zero;
         Vector3 target = (Vector3)dir * recoilDistance;
 
-        float baseScale = agent.IsBaby ? agent.sizy.babySize : agent.sizy.adultSize;
+        float baseScale = agent.IsBaby ? agent.size.babySize : agent.size.adultSize;
         Vector3 squash = new Vector3(
             transform.localScale.x * 1.1f,
             baseScale * 0.85f,
