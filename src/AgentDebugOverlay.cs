@@ -22,18 +22,18 @@ public class AgentDebugOverlay : MonoBehaviour
         {
             if (agent == null || agent.IsDead) continue;
 
-            Vector3 worldPos = mainCamera.WorldToScreenPoint(agent.position);
+            Vector3 screenPos = mainCamera.WorldToScreenPoint(agent.position);
             // A negative z means the creature is behind the camera, so it gets no window.
-            if (worldPos.z < 0) continue;
+            if (screenPos.z < 0) continue;
 
             // GUI coordinates run top-down while screen coordinates run bottom-up, so y is
             // flipped.
-            worldPos.y = Screen.height - worldPos.y;
+            screenPos.y = Screen.height - screenPos.y;
 
             // The window sits centred above the creature's screen point.
             Rect mainWindowRect = new Rect(
-                worldPos.x - windowSize.x * 0.5f,
-                worldPos.y - windowSize.y,
+                screenPos.x - windowSize.x * 0.5f,
+                screenPos.y - windowSize.y,
                 windowSize.x, windowSize.y
             );
 
@@ -44,8 +44,8 @@ public class AgentDebugOverlay : MonoBehaviour
 
             // Needs window (offset to the right)
             Rect needsWindowRect = new Rect(
-                worldPos.x - windowSize.x * 0.5f + needsWindowOffsetX,
-                worldPos.y - windowSize.y,
+                screenPos.x - windowSize.x * 0.5f + needsWindowOffsetX,
+                screenPos.y - windowSize.y,
                 windowSize.x, windowSize.y
             );
             // Adding 9999 gives the needs window an id apart from the main one for the same agent.
