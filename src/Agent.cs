@@ -312,9 +312,9 @@ public class Agent
 
         // This counts days per age unit: months times 15. With 12 months, Age rises by 1/180 per
         // day.
-        float monthsElapsed = Calenda.Months.Length * 15;
+        float daysPerYear = Calenda.Months.Length * 15;
         int startMonth = Mathf.FloorToInt(Age);
-        Age += 1f / monthsElapsed;
+        Age += 1f / daysPerYear;
 
         int endMonth = Mathf.FloorToInt(Age);
         // Each time a new whole age unit from 40 up is reached, death is rolled once: 2% at 40, 4%
