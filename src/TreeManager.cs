@@ -85,7 +85,7 @@ public class TreeManager : InfiniteManager
         spriteRenderer.sortingLayerName = "EZ";
         // Lower trees draw in front: y = 2.5 gives order 750, y = 3.0 gives 700.
         spriteRenderer.sortingOrder = 1000 - (int)(cellCenterWorld.y * 100f);
-        gameObject.AddComponent<TreeBALLS>();
+        gameObject.AddComponent<TreeView>();
         BiomeArtifact biomeAtCell = MapGen.MapBox.instance.GetBiomeAtCell(cellPos);
         if (biomeAtCell != null)
         {
@@ -347,14 +347,14 @@ public class TreeInstance
     public GameObject shadowObject;
     public SpriteRenderer shadowRenderer;
     private Coroutine _shakeCoroutine;
-    public TreeBALLS TreeComponent;
+    public TreeView TreeComponent;
     public Agent currentChopper;
 
     public TreeInstance(TreeArtifact a, GameObject go, int hp, Vector3Int cellPos)
     {
         this.Artifact = a;
         gameObject = go;
-        TreeComponent = go.GetComponent<TreeBALLS>();
+        TreeComponent = go.GetComponent<TreeView>();
         health = hp;
         Position = go.transform.position;
         CellPosition = cellPos;

@@ -325,7 +325,7 @@ namespace Unity.VisualScripting.Generated.Aot
         }
 
         [Preserve]
-        public static void TreeBALLS_op_Implicit()
+        public static void TreeView_op_Implicit()
         {
             UnityEngine.Object arg0 = default;
             _ = (bool)arg0;
@@ -336,7 +336,7 @@ namespace Unity.VisualScripting.Generated.Aot
         }
 
         [Preserve]
-        public static void TreeBALLS_op_Equality()
+        public static void TreeView_op_Equality()
         {
             UnityEngine.Object arg0 = default;
             UnityEngine.Object arg1 = default;
@@ -348,7 +348,7 @@ namespace Unity.VisualScripting.Generated.Aot
         }
 
         [Preserve]
-        public static void TreeBALLS_op_Inequality()
+        public static void TreeView_op_Inequality()
         {
             UnityEngine.Object arg0 = default;
             UnityEngine.Object arg1 = default;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class TreeBALLS : RenderableObject {
+public class TreeView : RenderableObject {
 
     private Coroutine _shakeCoroutine;
     private Vector3 _shakeOrigin;
