@@ -44,7 +44,7 @@ public class AgentLibrary : ArtifactLibrary
                 roamRadius = 5f,
                 AdultOnly = false,
             })
-            .AddBehavior(new TreeFucking
+            .AddBehavior(new LumberjackBehavior
             {
                 detectionRange = 40f,
                 AdultOnly = true,
@@ -178,7 +178,7 @@ public class AgentLibrary : ArtifactLibrary
                 roamRadius = 5f,
                 AdultOnly = false,
             })
-            .AddBehavior(new TreeFucking
+            .AddBehavior(new LumberjackBehavior
             {
                 detectionRange = 40f,
                 AdultOnly = true,

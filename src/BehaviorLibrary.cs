@@ -17,7 +17,7 @@ public class BehaviorLibrary : ArtifactLibrary
         // All three behaviours are adult-only, so children who receive this bundle do not run
         // them.
         BManager.Register<BehaviorArtifact>(new BehaviorBuilder("civ")
-            .AddBehavior(new TreeFucking
+            .AddBehavior(new LumberjackBehavior
             {
                 detectionRange = 40f,
                 AdultOnly = true,

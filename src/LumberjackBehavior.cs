@@ -5,7 +5,7 @@ using UnityEngine;
 /// Lumberjack behaviour: reserves one tree per agent in the blackboard, walks to it and chops on a
 /// timer; may first fetch an axe from the province campfire stock.
 /// </summary>
-public class TreeFucking : AIBehavior
+public class LumberjackBehavior : AIBehavior
 {
     public float detectionRange = 4f;
     public float chopRange = 0.5f;
