@@ -47,7 +47,7 @@ namespace MapGen
         {
             // Starmap leaves the verse loaded; a World started on its own reads current_verse.txt.
             if (Verses.CurrentVerse == null) Verses.LoadCurrentVerse();
-            PlanetShit planet = Verses.CurrentVerse != null ? Verses.GetCurrentPlanet() : null;
+            PlanetData planet = Verses.CurrentVerse != null ? Verses.GetCurrentPlanet() : null;
 
             planetType = planet != null ? planet.artifactid : ArtifactManager.Instance.GetAll<PlanetArtifact>().First().id;
             PlanetArtifact planetArt = ArtifactManager.Instance.Get<PlanetArtifact>(planetType);

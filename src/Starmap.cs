@@ -920,7 +920,7 @@ public class Starmap : MonoBehaviour
     public void VisitPlanet()
     {
         if (selectedPlanet == null) return;
-        PlanetShit data = new PlanetShit();
+        PlanetData data = new PlanetData();
         data.planetName = selectedPlanet.planetName;
         data.seed = selectedPlanet.seed;
         data.artifactid = selectedPlanet.asset.id;

@@ -155,7 +155,7 @@ public static class Verses
     // Child Systems Shortcuts
     // ----------------------------
 
-    public static PlanetShit GetCurrentPlanet()
+    public static PlanetData GetCurrentPlanet()
     {
         if (CurrentVerse == null)
         {
@@ -176,6 +176,6 @@ public static class Verses
 
         string json = File.ReadAllText(file);
         // Reads the file on every call and returns a new object each time.
-        return JsonUtility.FromJson<PlanetShit>(json);
+        return JsonUtility.FromJson<PlanetData>(json);
     }
 }

@@ -78,7 +78,7 @@ public class IntroStarmapTests
         host.Run(Enumerable.Repeat("key D", 150).ToArray()); // the star's cell far out of view
         host.Run("button Visit", "frames 60");
         Assert.Equal("World", Engine.ActiveScene);
-        var saved = JsonUtility.FromJson<PlanetShit>(File.ReadAllText(Path.Combine(host.Folder, "VERSES", verse, "currentPlanet.json")));
+        var saved = JsonUtility.FromJson<PlanetData>(File.ReadAllText(Path.Combine(host.Folder, "VERSES", verse, "currentPlanet.json")));
         Assert.Equal(planet.planetName, saved.planetName);
         Assert.Equal(planet.asset.id, MapGen.MapBox.instance.planetType);
 

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public class PlanetShit
+public class PlanetData
 {
     public string   planetName;
     public int      seed;
