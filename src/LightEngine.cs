@@ -43,14 +43,14 @@ public sealed class LightEngine : MonoBehaviour
     /// </summary>
     public Vector3 CurrentLightDir => lightDir;
     public float Intensity => intensity;
-    public Color BallsColor => systemStarColor;
+    public Color StarColor => systemStarColor;
 
     void Awake() { Instance = this; }
 
     /// <summary>
     /// Infuse the engine with a specific neon color from a system star.
     /// </summary>
-    public void Balls(Color starColor)
+    public void SetStarColor(Color starColor)
     {
         systemStarColor = starColor;
         if (MapBox.instance != null) {

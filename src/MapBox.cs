@@ -40,7 +40,7 @@ namespace MapGen
         /// </summary>
         void Start()
         {
-            LightEngine.Instance.Balls(ArtifactManager.Instance.Get<SystemArtifact>(starId).Color);
+            LightEngine.Instance.SetStarColor(ArtifactManager.Instance.Get<SystemArtifact>(starId).Color);
         }
 
         void BuildPlanet()
