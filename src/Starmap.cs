@@ -781,7 +781,7 @@ public class Starmap : MonoBehaviour
             pr.planetName = star.name + " " + Roman(i + 1);
             // The seed depends only on the planet's display name and the system name, so the same
             // star name and index always give the same seed no matter which artifact was rolled.
-            pr.seed = AssButt(pr.planetName, sys.name);
+            pr.seed = PlanetSeed(pr.planetName, sys.name);
 
             spawnedPlanets.Add(planet);
 
@@ -800,20 +800,20 @@ public class Starmap : MonoBehaviour
         }
     }
 
-    int AssButt(string uniqueName, string starType)
+    int PlanetSeed(string uniqueName, string starType)
     {
         string data = uniqueName + "_" + starType;
 
-        int assUnshavedSize = 17;
+        int hash = 17;
 
         // A 31-multiplier string hash. It overflows and wraps silently, so the sign and value are
         // arbitrary but deterministic for a given string.
-        foreach (char thy in data)
+        foreach (char c in data)
         {
-            assUnshavedSize = assUnshavedSize * 31 + thy;
+            hash = hash * 31 + c;
         }
 
-        return assUnshavedSize;
+        return hash;
     }
 
     IEnumerator PlanetSpawnAnim(GameObject planet, float delay)
