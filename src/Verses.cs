@@ -27,7 +27,7 @@ public static class Verses
     // Load or Generate
     // ----------------------------
 
-    public static void LoadDaAssVerse()
+    public static void LoadChosenVerse()
     {
         LoadVerse(loadVerse);
     }
