@@ -16,7 +16,7 @@ public class TreeBuilder : ArtifactBuilder<TreeBuilder, TreeArtifact>
 	
 	public TreeBuilder SetBigSprite(bool big) {instance.bigSprite = big; return this;}
 
-	public TreeBuilder SetSizeID(string shit) {instance.sizeid = shit; return this;}
+	public TreeBuilder SetSizeID(string sizeid) {instance.sizeid = sizeid; return this;}
 
 	/// <summary>
 	/// Creates the drop list on first use; each call appends, so repeated ids give separate drops.

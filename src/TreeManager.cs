@@ -36,7 +36,7 @@ public class TreeManager : InfiniteManager
     /// Only destroys shadows, never creates them; in far mode every shadow goes, otherwise only
     /// shadows of trees whose sprite bounds are outside the camera frustum.
     /// </summary>
-    public override void LateTick(float ass)
+    public override void LateTick(float dt)
     {
         if (LightEngine.Instance == null || cam == null)
             return;
