@@ -55,20 +55,20 @@ public class TreeManager : InfiniteManager
             return;
         }
         frustumPlanes = GeometryUtility.CalculateFrustumPlanes(cam);
-        foreach (KeyValuePair<Vector3Int, TreeInstance> item2 in _trees)
+        foreach (KeyValuePair<Vector3Int, TreeInstance> item in _trees)
         {
-            TreeInstance value2 = item2.Value;
-            if (value2.gameObject == null)
+            TreeInstance value = item.Value;
+            if (value.gameObject == null)
                 continue;
             // Assumes the tree object still carries the SpriteRenderer added in SpawnTree; a
             // missing one would throw here.
-            Bounds bounds = value2.gameObject.GetComponent<SpriteRenderer>().bounds;
-            bool flag = GeometryUtility.TestPlanesAABB(frustumPlanes, bounds);
-            if (!flag && value2.shadowObject != null)
+            Bounds bounds = value.gameObject.GetComponent<SpriteRenderer>().bounds;
+            bool visible = GeometryUtility.TestPlanesAABB(frustumPlanes, bounds);
+            if (!visible && value.shadowObject != null)
             {
-                Object.Destroy(value2.shadowObject);
-                value2.shadowObject = null;
-                value2.shadowRenderer = null;
+                Object.Destroy(value.shadowObject);
+                value.shadowObject = null;
+                value.shadowRenderer = null;
             }
         }
     }
@@ -106,9 +106,9 @@ public class TreeManager : InfiniteManager
         SizeArtifact sizeArtifact = null;
         if (!string.IsNullOrEmpty(Artifact.sizeid))
             sizeArtifact = ArtifactManager.Instance.Get<SizeArtifact>(Artifact.sizeid);
-        float num = ((sizeArtifact != null) ? sizeArtifact.adultSize : 1f);
+        float adultSize = ((sizeArtifact != null) ? sizeArtifact.adultSize : 1f);
         // Scale 16 times the adult size; with no size artifact the factor is 1, giving scale 16.
-        gameObject.transform.localScale = Vector3.one * (16f * num);
+        gameObject.transform.localScale = Vector3.one * (16f * adultSize);
         Vector2Int bucket = GetBucket(cellPos);
         if (!_treeBuckets.TryGetValue(bucket, out var value))
         {
@@ -239,12 +239,12 @@ public class TreeManager : InfiniteManager
         for (int i = 0; i < tree.Artifact.resourcesToAdd.Count; i++)
         {
             ResourceDrop resourceDrop = tree.Artifact.resourcesToAdd[i];
-            ItemArtifact wood = ArtifactManager.Instance.Get<ItemArtifact>(resourceDrop.itemId);
-            if (wood != null)
+            ItemArtifact item = ArtifactManager.Instance.Get<ItemArtifact>(resourceDrop.itemId);
+            if (item != null)
             {
                 for (int j = 0; j < resourceDrop.amount; j++)
                 {
-                    ResourceDropSpawner.Spawn(wood, tree.Position);
+                    ResourceDropSpawner.Spawn(item, tree.Position);
                 }
             }
         }
