@@ -1,14 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Colour is stored as hex text in cola and turned into Color on each read.
+/// Colour is stored as hex text in colorHex and turned into Color on each read.
 /// </summary>
 [System.Serializable]
 public class SystemArtifact : Artifact
 {
 	public string name;
 	public string description;
-	public Color Color => HexToColor(cola); // Runtime color.
+	public Color Color => HexToColor(colorHex); // Runtime color.
 	/// <summary>
 	/// Same rules as BiomeArtifact: six hex digits, with or without '#', else black.
 	/// </summary>
@@ -33,6 +33,6 @@ public class SystemArtifact : Artifact
 	
 	public int rarity = 1;
 	
-	public string cola = "#000000";
+	public string colorHex = "#000000";
 	public SystemArtifact(string id) : base(id) { }
 }

@@ -18,5 +18,5 @@ public class SystemBuilder : ArtifactBuilder<SystemBuilder, SystemArtifact>
 	/// <summary>
 	/// The hex string is stored unparsed; format is not checked here.
 	/// </summary>
-	public SystemBuilder SetColor(string hex) {instance.cola = hex; return this;}
+	public SystemBuilder SetColor(string hex) {instance.colorHex = hex; return this;}
 }
