@@ -60,9 +60,9 @@ public sealed class LightOverlay : MonoBehaviour
         float sun = LightEngine.Instance.Intensity;
         // Only ShortMode follows the day cycle; every other mode, or no RenderModeSystem at all,
         // passes full daylight so the night tint and terrain dimming stay off.
-        float timeSpent = (RenderModeSystem.Instance != null && RenderModeSystem.Instance.CurrentMode == GameRenderMode.ShortMode) ? sun : 1f;
+        float daylight = (RenderModeSystem.Instance != null && RenderModeSystem.Instance.CurrentMode == GameRenderMode.ShortMode) ? sun : 1f;
 
-        ApplyAtmospherics(timeSpent);
+        ApplyAtmospherics(daylight);
     }
 
     void ApplyAtmospherics(float sun)
