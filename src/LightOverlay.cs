@@ -108,9 +108,8 @@ public sealed class LightOverlay : MonoBehaviour
 
         if (tilemap != null && LightEngine.Instance != null)
         {
-            Color sys2 = LightEngine.Instance.systemStarColor;
             // We boost the star color intensity by 1.1x.
-            Color boostedSys = sys2 * 1.1f;
+            Color boostedSys = sys * 1.1f;
             
             // Ensure the base night-to-day lerp still protects the day mode.
             Color finalTile = Color.Lerp(new Color(0.15f, 0.2f, 0.35f), boostedSys, sun);

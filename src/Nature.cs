@@ -136,7 +136,7 @@ public class Nature : MonoBehaviour
                 Vector3Int target = new Vector3Int(center.x + x, center.y + y, 0);
                 if (!map.tilemap.HasTile(target)) continue;
 
-                float normDist = Mathf.Sqrt(distSq) / (float)radius;
+                float normDist = Mathf.Sqrt(distSq) / radius;
                 // Density peaks at the centre and reaches zero at the rim: radius 8, distance 4
                 // gives 0.35 * 0.5^1.2 ≈ 0.15.
                 float density = baseTreeDensity * sparseMod * Mathf.Pow(1.0f - normDist, edgeFalloff);

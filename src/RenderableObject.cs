@@ -232,7 +232,7 @@ public abstract class RenderableObject : MonoBehaviour
         float baseHeight = mainRenderer.localBounds.size.y;
         // Moves the shadow by half its stretched height along the cast direction. For height 2 and
         // multiplier 0.35 that is 0.35 units.
-        Vector3 extraStretchOffset = (Vector3)(castDir * (baseHeight * lengthMultiplier * 0.5f));
+        Vector3 extraStretchOffset = castDir * (baseHeight * lengthMultiplier * 0.5f);
         shadowObject.transform.localPosition = baseOffset + extraStretchOffset;
 
         // Rotate shadow down Z axis to match cast dir
