@@ -40,14 +40,14 @@ namespace MapGen
         /// </summary>
         void Start()
         {
-            LightEngine.Instance.Balls(ArtifactManager.Instance.Get<SystemArtifact>(starId).Color);
+            LightEngine.Instance.SetStarColor(ArtifactManager.Instance.Get<SystemArtifact>(starId).Color);
         }
 
         void BuildPlanet()
         {
             // Starmap leaves the verse loaded; a World started on its own reads current_verse.txt.
             if (Verses.CurrentVerse == null) Verses.LoadCurrentVerse();
-            PlanetShit planet = Verses.CurrentVerse != null ? Verses.GetCurrentPlanet() : null;
+            PlanetData planet = Verses.CurrentVerse != null ? Verses.GetCurrentPlanet() : null;
 
             planetType = planet != null ? planet.artifactid : ArtifactManager.Instance.GetAll<PlanetArtifact>().First().id;
             PlanetArtifact planetArt = ArtifactManager.Instance.Get<PlanetArtifact>(planetType);
