@@ -119,7 +119,7 @@ public static partial class Scenes
 
     // ── Scenes ──────────────────────────────────────────────────────────
 
-    /// <summary>The first scene: Init reads the command line and starts the mod loader or DankIsGay.</summary>
+    /// <summary>The first scene: Init reads the command line and starts the mod loader or MenuSceneLoader.</summary>
     static void Init() => Add<Init>("Init");
 
     static void Menu()

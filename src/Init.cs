@@ -44,7 +44,7 @@ public class Init : MonoBehaviour
         else
         {
             GameObject rng = new GameObject("FuckTeldaria");
-            rng.AddComponent<DankIsGay>();
+            rng.AddComponent<MenuSceneLoader>();
         }
     }
 }

@@ -187,7 +187,7 @@ public class ModLoader : MonoBehaviour
             InitializeMods();
             // Survives scene loads and on its next frame switches to the Menu scene.
             GameObject memoryHolder = new GameObject("DankIsGay");
-            memoryHolder.AddComponent<DankIsGay>();
+            memoryHolder.AddComponent<MenuSceneLoader>();
             UnityEngine.Object.DontDestroyOnLoad(memoryHolder);
         }
 
@@ -318,7 +318,7 @@ public class LoadedMod
 /// <summary>
 /// Bootstrap object that moves from the loader scene to the Menu scene.
 /// </summary>
-public class DankIsGay : MonoBehaviour
+public class MenuSceneLoader : MonoBehaviour
 {
     private bool initialized = false;
 

@@ -449,7 +449,7 @@ namespace Unity.VisualScripting.Generated.Aot
             sfi0.Invoke(null);
         }
         [UnityEngine.Scripting.Preserve] 
-        public static void DankIsGay_op_Implicit() {
+        public static void MenuSceneLoader_op_Implicit() {
             UnityEngine.Object var_ua0 = null;
             bool var_a0 = (bool)var_ua0;
             StaticFunctionInvoker<UnityEngine.Object, bool> sfi0 = new StaticFunctionInvoker<UnityEngine.Object, bool>(null);
@@ -457,7 +457,7 @@ namespace Unity.VisualScripting.Generated.Aot
             sfi0.Invoke(null);
         }
         [UnityEngine.Scripting.Preserve] 
-        public static void DankIsGay_op_Equality() {
+        public static void MenuSceneLoader_op_Equality() {
             UnityEngine.Object o0 = null;
             UnityEngine.Object o1 = null;
             bool b0 = o0 == o1;
@@ -466,7 +466,7 @@ namespace Unity.VisualScripting.Generated.Aot
             sfi0.Invoke(null);
         }
         [UnityEngine.Scripting.Preserve] 
-        public static void DankIsGay_op_Inequality() {
+        public static void MenuSceneLoader_op_Inequality() {
             UnityEngine.Object o0 = null;
             UnityEngine.Object o1 = null;
             bool b0 = o0 != o1;
