@@ -27,7 +27,7 @@ public static partial class Scenes
         Add<InfiniteBox>("InfiniteBox");
         Add<Globals>("Globals");
         Add<Calenda>("Calenda");
-        Add<ThisIsReallyDumb>("ThisIsReallyDumb");
+        Add<CoroutineRunner>("ThisIsReallyDumb");
         Add<GodpowersManager>("GodpowersManager");
         var buildings = Obj("Buildings");
 

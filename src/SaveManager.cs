@@ -58,10 +58,10 @@ public class SaveManager : InfiniteManager
         if (!File.Exists(savePath)) return;
         
         // Tell the helper to start the routine
-        ThisIsReallyDumb.Instance.StartCoroutine(LoadGameRoutine());
+        CoroutineRunner.Instance.StartCoroutine(LoadGameRoutine());
     }
     /// <summary>
-    /// Run on ThisIsReallyDumb, since the InfiniteBox object destroyed below would end any
+    /// Run on CoroutineRunner, since the InfiniteBox object destroyed below would end any
     /// coroutine it hosted.
     /// </summary>
     private static System.Collections.IEnumerator LoadGameRoutine()

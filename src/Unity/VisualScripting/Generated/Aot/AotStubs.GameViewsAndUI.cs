@@ -255,7 +255,7 @@ namespace Unity.VisualScripting.Generated.Aot
         }
 
         [Preserve]
-        public static void ThisIsReallyDumb_op_Implicit()
+        public static void CoroutineRunner_op_Implicit()
         {
             UnityEngine.Object arg0 = default;
             _ = (bool)arg0;
@@ -266,7 +266,7 @@ namespace Unity.VisualScripting.Generated.Aot
         }
 
         [Preserve]
-        public static void ThisIsReallyDumb_op_Equality()
+        public static void CoroutineRunner_op_Equality()
         {
             UnityEngine.Object arg0 = default;
             UnityEngine.Object arg1 = default;
@@ -278,7 +278,7 @@ namespace Unity.VisualScripting.Generated.Aot
         }
 
         [Preserve]
-        public static void ThisIsReallyDumb_op_Inequality()
+        public static void CoroutineRunner_op_Inequality()
         {
             UnityEngine.Object arg0 = default;
             UnityEngine.Object arg1 = default;

@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Place this in your main menu scene or a persistent DontDestroyOnLoad object
 /// </summary>
-public class ThisIsReallyDumb : MonoBehaviour
+public class CoroutineRunner : MonoBehaviour
 {
-    public static ThisIsReallyDumb Instance;
+    public static CoroutineRunner Instance;
 
     private void Awake()
     {
