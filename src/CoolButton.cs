@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The tab bar's button. Tabs fills in type, godpowerId and onClickAction right after
-/// instantiating the prefab, so the button registers with buttonz in Start, once those are set.
+/// instantiating the prefab, so the button registers with ButtonToggles in Start, once those are set.
 /// </summary>
 public class CoolButton : MonoBehaviour
 {
@@ -28,12 +28,12 @@ public class CoolButton : MonoBehaviour
 
     void Start()
     {
-        buttonz.Register(this);
+        ButtonToggles.Register(this);
     }
 
     void OnDestroy()
     {
-        buttonz.Unregister(this);
+        ButtonToggles.Unregister(this);
     }
 
     void OnClick()
@@ -47,8 +47,8 @@ public class CoolButton : MonoBehaviour
                 onClickAction?.Invoke();
                 break;
             case ButtonType.Toggle:
-                // buttonz calls SetToggleState on every button of this name.
-                buttonz.UpdateState(gameObject.name, !isToggled);
+                // ButtonToggles calls SetToggleState on every button of this name.
+                ButtonToggles.UpdateState(gameObject.name, !isToggled);
                 break;
         }
     }

@@ -130,7 +130,7 @@ public class NationAI
                 {
                     // With the wars toggle off, relations still drift and are stored, but no war
                     // is declared.
-                    if (!buttonz.IsActive("wars")) continue;
+                    if (!ButtonToggles.IsActive("wars")) continue;
                     EventUI.Instance.AddEvent($"[DIPLOMACY] Geopolitical breakdown between {nA.name} and {nB.name} ({currentRel:F1} score). Initiating hostilities.");
                     manager.DeclareWar(nA, nB);
                 }
@@ -192,7 +192,7 @@ public class NationAI
     private void InstigateRevolution(Province flashpoint, Nation liege, NationManager manager)
     {
         // With rebellions off, nothing changes, including the flashpoint's unrest.
-        if (!buttonz.IsActive("rebellions")) return;
+        if (!ButtonToggles.IsActive("rebellions")) return;
 
         EventUI.Instance.AddEvent($"[REBELLION] Regional systemic collapse in {flashpoint.name} (Unrest: {GetProvinceUnrest(flashpoint.id):F1}) sparked an organized independence movement against {liege.name}!");
 

@@ -120,7 +120,7 @@ public class NationTests
     {
         using var host = new Host("World");
         host.Run("frames 2", "button nationsButton");
-        Assert.True(buttonz.IsActive("wars") && buttonz.IsActive("rebellions"));
+        Assert.True(ButtonToggles.IsActive("wars") && ButtonToggles.IsActive("rebellions"));
         // Two lands 174 cells apart on a dry line, beyond the 150 within which humans join a nation.
         PlantTrees(7, 33);
         PlantTrees(85, 189);
@@ -282,7 +282,7 @@ public class NationTests
         var ai = new NationAI();
         ai.SetRelations(a.id, b.id, -90f);
         host.Run("button nationsButton", "button wars");
-        Assert.False(buttonz.IsActive("wars"));
+        Assert.False(ButtonToggles.IsActive("wars"));
         ai.TickAISystem(Nations);
         Assert.Equal(-87.5f, ai.GetRelations(b.id, a.id));
         Assert.Empty(Nations.activeWars);
@@ -313,7 +313,7 @@ public class NationTests
         ai.SetProvinceUnrest(province.id, 100f);
 
         host.Run("button nationsButton", "button rebellions");
-        Assert.False(buttonz.IsActive("rebellions"));
+        Assert.False(ButtonToggles.IsActive("rebellions"));
         for (int i = 0; i < 100; i++) ai.TickAISystem(Nations);
         Assert.Single(Nations.nations);
         Assert.Equal(100f, ai.GetProvinceUnrest(province.id));

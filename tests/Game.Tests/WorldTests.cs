@@ -76,9 +76,9 @@ public class WorldTests
         Assert.True(File.Exists(Path.Combine(host.Folder, "savegame.json")));
 
         host.Run("button nationsButton", "button wars", "button rebellions");
-        Assert.False(buttonz.IsActive("wars") || buttonz.IsActive("rebellions"));
+        Assert.False(ButtonToggles.IsActive("wars") || ButtonToggles.IsActive("rebellions"));
         host.Run("button wars", "button rebellions");
-        Assert.True(buttonz.IsActive("wars") && buttonz.IsActive("rebellions"));
+        Assert.True(ButtonToggles.IsActive("wars") && ButtonToggles.IsActive("rebellions"));
 
         host.Run("button spawningButton", "button humanspawn", "frames 2");
         Assert.True(GodpowersManager.Instance.IsActive("godpower_human"));

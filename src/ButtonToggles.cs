@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// Toggle states shared across all CoolButtons with the same GameObject name, so that they survive
 /// buttons being destroyed and recreated.
 /// </summary>
-public static class buttonz
+public static class ButtonToggles
 {
     private static Dictionary<string, bool> _toggleStates = new Dictionary<string, bool>();
     private static HashSet<CoolButton> _activeButtons = new HashSet<CoolButton>();
