@@ -38,11 +38,11 @@ public static class ButtonToggles
     {
         _toggleStates[buttonName] = isActive;
 
-        foreach (var balls in _activeButtons)
+        foreach (var button in _activeButtons)
         {
-            if (balls != null && balls.gameObject.name == buttonName)
+            if (button != null && button.gameObject.name == buttonName)
             {
-                balls.SetToggleState(isActive);
+                button.SetToggleState(isActive);
             }
         }
     }
