@@ -76,7 +76,7 @@ public class DebugMenu : MonoBehaviour
     private static readonly string[] PanelSubtitles = { "performance / world", "behaviors / tools", "empires & economy", "god mode", "fuck you" };
 
     // ── Colours ──
-    private static readonly Color Cyan      = Color.yellow;
+    private static readonly Color Accent    = Color.yellow;
     private static readonly Color Acid      = Color.yellow;
     private static readonly Color Dim       = Color.blue;
     private static readonly Color PanelBg   = new Color(0.04f, 0.05f, 0.07f, 0.97f);
@@ -247,7 +247,7 @@ public class DebugMenu : MonoBehaviour
         GUI.color = Color.white;
 
         // Bottom border line
-        GUI.color = Cyan * new Color(1,1,1,0.7f);
+        GUI.color = Accent * new Color(1,1,1,0.7f);
         GUI.DrawTexture(new Rect(0, _slideY + TOOLBAR_H - 2, w, 2), Texture2D.whiteTexture);
         GUI.color = Color.white;
 
@@ -264,7 +264,7 @@ public class DebugMenu : MonoBehaviour
             // Glow behind active button
             if (active)
             {
-                GUI.color = Cyan * new Color(1,1,1,0.12f);
+                GUI.color = Accent * new Color(1,1,1,0.12f);
                 GUI.DrawTexture(new Rect(btnR.x-3, btnR.y-3, btnR.width+6, btnR.height+8), Texture2D.whiteTexture);
                 GUI.color = Color.white;
             }
@@ -276,7 +276,7 @@ public class DebugMenu : MonoBehaviour
                 _panels[i].visible = !_panels[i].visible;
 
             // Title label
-            GUI.color = active ? Cyan : new Color(0.7f, 0.75f, 0.8f);
+            GUI.color = active ? Accent : new Color(0.7f, 0.75f, 0.8f);
             GUI.Label(new Rect(btnR.x, btnR.y + 4, btnR.width, 26), PanelTitles[i], _tabTitleStyle);
 
             // Subtitle label
@@ -287,7 +287,7 @@ public class DebugMenu : MonoBehaviour
             // Active underline
             if (active)
             {
-                GUI.color = Cyan;
+                GUI.color = Accent;
                 GUI.DrawTexture(new Rect(btnR.x+8, btnR.y+btnR.height-3, btnR.width-16, 2), Texture2D.whiteTexture);
                 GUI.color = Color.white;
             }
@@ -319,7 +319,7 @@ public class DebugMenu : MonoBehaviour
         float headerH = 38f;
 
         // Clean title bar
-        GUI.color = Cyan * new Color(1,1,1,0.85f);
+        GUI.color = Accent * new Color(1,1,1,0.85f);
         GUI.DrawTexture(new Rect(0, 0, r.width, 2), Texture2D.whiteTexture);
         GUI.color = Color.white;
 
@@ -327,7 +327,7 @@ public class DebugMenu : MonoBehaviour
         GUI.DrawTexture(new Rect(0, 0, r.width, headerH), Texture2D.whiteTexture);
         GUI.color = Color.white;
 
-        GUI.color = Cyan;
+        GUI.color = Accent;
         GUI.Label(new Rect(14, 7, r.width-60, headerH-4), PanelTitles[idx], _panelTitleStyle);
         GUI.color = Color.white;
 
@@ -474,7 +474,7 @@ public class DebugMenu : MonoBehaviour
             bool expanded = _nationFoldouts[nation.id];
 
             string leaderName = nation.leader != null ? nation.leader.agentName : "—";
-            GUI.color = expanded ? Cyan : new Color(0.7f, 0.75f, 0.8f);
+            GUI.color = expanded ? Accent : new Color(0.7f, 0.75f, 0.8f);
             if (GUILayout.Button("  " + (expanded ? "▼" : "▶") + "  " + nation.name + "   ·   " + leaderName,
                     _foldoutStyle))
                 _nationFoldouts[nation.id] = !expanded;
@@ -855,7 +855,7 @@ public class DebugMenu : MonoBehaviour
 
         _toggleStyle = new GUIStyle(GUI.skin.toggle) { fontSize=13 };
         _toggleStyle.normal.textColor = new Color(0.75f,0.8f,0.85f);
-        _toggleStyle.onNormal.textColor = Cyan;
+        _toggleStyle.onNormal.textColor = Accent;
 
         _buttonStyle = new GUIStyle(GUI.skin.button) { fontSize=13, fixedHeight=36 };
         _buttonStyle.normal.background = _btnNorm;
