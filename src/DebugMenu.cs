@@ -202,7 +202,7 @@ public class DebugMenu : MonoBehaviour
         var e = new LogEntry { message = msg, stackTrace = stack, type = type, time = Time.time, expanded = isErr };
         _logs.Add(e);
         // An oversized scroll value is clamped by the scroll view, which pins it to the bottom.
-        if (_autoScroll && _panels != null) _panels[4].scroll.y = float.MaxValue;
+        if (_autoScroll && _panels != null) _panels[(int)PanelID.Console].scroll.y = float.MaxValue;
 
         // Open console (en menu indien nodig) op error, maar spam-limit het
         if (isErr)
