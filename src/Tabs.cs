@@ -108,27 +108,23 @@ public class Tabs : MonoBehaviour
             {
                 Transform imageTrans = newButton.transform.Find("Image");
                 Image img = imageTrans.GetComponentInChildren<Image>();
-                Button btn = btnComponent.GetComponent<Button>();
 
                 if (img != null)
                 {
                     if (tab.icon != null) img.sprite = tab.icon;
 
-                    if (btn != null)
+                    // Captured per iteration so each listener keeps its own tab index rather
+                    // than the final count.
+                    int index = _tabContainers.Count - 1;
+                    btnComponent.onClick.AddListener(() =>
                     {
-                        // Captured per iteration so each listener keeps its own tab index rather
-                        // than the final count.
-                        int index = _tabContainers.Count - 1;
-                        btn.onClick.AddListener(() =>
-                        {
-                            // Clicking the tab that is already open closes the panel; any other
-                            // tab switches to it.
-                            if (_currentTabIndex == index && _isOpen)
-                                CloseTab();
-                            else
-                                OpenTab(index);
-                        });
-                    }
+                        // Clicking the tab that is already open closes the panel; any other
+                        // tab switches to it.
+                        if (_currentTabIndex == index && _isOpen)
+                            CloseTab();
+                        else
+                            OpenTab(index);
+                    });
                 }
 
                 TooltipTarget tooltip = btnComponent.GetComponent<TooltipTarget>();
