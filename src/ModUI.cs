@@ -34,7 +34,7 @@ public class ModUI : MonoBehaviour
         GameObject entry = Instantiate(modEntryPrefab, gridParent);
 
         entry.transform.Find("Name").GetComponent<TextMeshProUGUI>().text = info.name;
-        entry.transform.Find("Panel").transform.Find("Author").GetComponent<TextMeshProUGUI>().text = info.author;
+        entry.transform.Find("Panel").Find("Author").GetComponent<TextMeshProUGUI>().text = info.author;
         entry.transform.Find("Desc").GetComponent<TextMeshProUGUI>().text = info.description;
 
         Image icon = entry.transform.Find("Icon").GetComponent<Image>();

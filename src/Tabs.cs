@@ -100,7 +100,7 @@ public class Tabs : MonoBehaviour
             newContainer.SetActive(false);
             _tabContainers.Add(newContainer.transform);
 
-            GameObject newButton = Instantiate(tabButtonPrefab.gameObject, tabButtonPanel);
+            GameObject newButton = Instantiate(tabButtonPrefab, tabButtonPanel);
             newButton.name = tab.id + "Button";
             Button btnComponent = newButton.GetComponent<Button>();
 
