@@ -13,9 +13,9 @@ public class ModUI : MonoBehaviour
     void Start()
     {
         // Loaded mods
-        foreach (var modInfo in ModLoader.GetLoadedMods())
+        foreach (var loadedMod in ModLoader.GetLoadedMods())
         {
-            CreateModEntry(modInfo.Info, modInfo.Info.ModPath, compiled: true);
+            CreateModEntry(loadedMod.Info, loadedMod.Info.ModPath, compiled: true);
         }
 
         // Failed mods
