@@ -186,9 +186,9 @@ public class ModLoader : MonoBehaviour
             // runs before the rest compile.
             InitializeMods();
             // Survives scene loads and on its next frame switches to the Menu scene.
-            GameObject memoryHolder = new GameObject("DankIsGay");
-            memoryHolder.AddComponent<MenuSceneLoader>();
-            UnityEngine.Object.DontDestroyOnLoad(memoryHolder);
+            GameObject menuLoader = new GameObject("DankIsGay");
+            menuLoader.AddComponent<MenuSceneLoader>();
+            UnityEngine.Object.DontDestroyOnLoad(menuLoader);
         }
 
     }
