@@ -186,9 +186,9 @@ public class ModLoader : MonoBehaviour
             // runs before the rest compile.
             InitializeMods();
             // Survives scene loads and on its next frame switches to the Menu scene.
-            GameObject memoryHolder = new GameObject("DankIsGay");
-            memoryHolder.AddComponent<DankIsGay>();
-            UnityEngine.Object.DontDestroyOnLoad(memoryHolder);
+            GameObject menuLoader = new GameObject("DankIsGay");
+            menuLoader.AddComponent<MenuSceneLoader>();
+            UnityEngine.Object.DontDestroyOnLoad(menuLoader);
         }
 
     }
@@ -318,7 +318,7 @@ public class LoadedMod
 /// <summary>
 /// Bootstrap object that moves from the loader scene to the Menu scene.
 /// </summary>
-public class DankIsGay : MonoBehaviour
+public class MenuSceneLoader : MonoBehaviour
 {
     private bool initialized = false;
 

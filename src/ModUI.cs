@@ -13,9 +13,9 @@ public class ModUI : MonoBehaviour
     void Start()
     {
         // Loaded mods
-        foreach (var modInfo in ModLoader.GetLoadedMods())
+        foreach (var loadedMod in ModLoader.GetLoadedMods())
         {
-            CreateModEntry(modInfo.Info, modInfo.Info.ModPath, compiled: true);
+            CreateModEntry(loadedMod.Info, loadedMod.Info.ModPath, compiled: true);
         }
 
         // Failed mods
@@ -34,7 +34,7 @@ public class ModUI : MonoBehaviour
         GameObject entry = Instantiate(modEntryPrefab, gridParent);
 
         entry.transform.Find("Name").GetComponent<TextMeshProUGUI>().text = info.name;
-        entry.transform.Find("Panel").transform.Find("Author").GetComponent<TextMeshProUGUI>().text = info.author;
+        entry.transform.Find("Panel").Find("Author").GetComponent<TextMeshProUGUI>().text = info.author;
         entry.transform.Find("Desc").GetComponent<TextMeshProUGUI>().text = info.description;
 
         Image icon = entry.transform.Find("Icon").GetComponent<Image>();
